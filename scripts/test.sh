@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Runs the NUnit 2 fixtures (the library's own and tests/) under Mono on a test database of their own.
+cd "$(dirname "$0")/.."
+export CUTLOG_DATA=$PWD/var/testdata
+. scripts/env.sh
+export PATH=$ROOT/stubs/bin:$PATH
+runner=${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.runners/2.6.4/tools/nunit-console.exe
+cutlog_create_db fresh
+cd bin
+rm -f TestResult.xml
+if [ -n "$DISPLAY" ]; then x=; else x="xvfb-run -a"; fi
+$x mono "$runner" -nologo -noshadow Fenrobex.dll Tests.dll "$@"
+rc=$?
+if [ -f TestResult.xml ]; then
+  python3 - <<'PY'
+import xml.etree.ElementTree as E
+r = E.parse('TestResult.xml').getroot()
+n = lambda k: int(r.get(k, 0))
+failed = n('failures') + n('errors')
+print(f"{n('total') - n('errors') - n('failures') - n('not-run')} passed, {failed} failed, {n('not-run')} skipped")
+PY
+fi
+exit $rc
