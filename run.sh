@@ -12,7 +12,7 @@ gui() { if [ -n "$DISPLAY" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 case "$cmd" in
   build) build ;;
   test) build; exec scripts/test.sh "$@" ;;
-  cutlog) cutlog_create_db; cd bin; gui mono CutLog.exe "$@" ;;
+  cutlog) cutlog_create_db; stubs/update-server.sh; cd bin; gui mono CutLog.exe "$@" ;;
   init) cutlog_create_db; cd bin; mono cutlog_init.exe "$@" ;;
   *) echo "usage: ./run.sh build|test|cutlog [lang=xx] [config]|init [lang=xx]"; exit 2 ;;
 esac

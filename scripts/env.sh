@@ -13,7 +13,7 @@ if [ ! -f "$MONO_CONFIG" ]; then
 fi
 
 # DataCore.getDbPath reads HKLM\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders.
-export MONO_REGISTRY_PATH=$ROOT/var/registry
+export MONO_REGISTRY_PATH=$CUTLOG_DATA/registry
 key="$MONO_REGISTRY_PATH/LocalMachine/software/microsoft/windows/currentversion/explorer/shell folders"
 mkdir -p "$key"
 cat > "$key/values.xml" <<XML

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.gui.core;
-using CutLog;
 
 using Fenrobex.ZalraNex;
 using Fenrobex.ZalraNex.Localization;

@@ -26,7 +26,19 @@ namespace Fenrobex.Quarotix.core
 		/// </summary>
 		relDate = 328,
 		fullTL = 873,
-		versionLic = 545
+		versionLic = 545,
+		/// <summary>
+		/// Full licence for a limited evaluation period.
+		/// </summary>
+		evaluation = 331,
+		/// <summary>
+		/// Full licence with a maintenance contract.
+		/// </summary>
+		maintenance = 457,
+		/// <summary>
+		/// Full licence of a spare installation.
+		/// </summary>
+		spare = 619
 	}
 }
 

@@ -8,9 +8,7 @@ using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.woodbase;
 using Fenrobex.Quarotix.gui.controls;
-using Fenrobex.Quarotix.lib.debug;
 using Fenrobex.ZalraNex.Gui; 
-using Fenrobex.ZalraNex.Debug;
 using Fenrobex.ZalraNex.Localization;
 using Fenrobex.Quarotix.Lib3D;
 using Tao.OpenGl;
@@ -418,7 +416,7 @@ namespace Fenrobex.Quarotix.cut
 			{
 				sawBladeWidth = double.Parse(p["SAW_BLADE_WIDTH"]);
 			}
-			catch (InvalidCastException)
+			catch (FormatException)
 			{
 				p["SAW_BLADE_WIDTH"] = "3";
 				sawBladeWidth = double.Parse(p["SAW_BLADE_WIDTH"]);
@@ -464,12 +462,12 @@ namespace Fenrobex.Quarotix.cut
 			{
 				labCosts = double.Parse(p[ResourceDBSettings.LabourCosts]);
 			}
-			catch (NullReferenceException)
+			catch (ArgumentNullException)
 			{
 				labCosts = 0;
 				p[ResourceDBSettings.LabourCosts] = "0";
 			}
-			catch (InvalidCastException)
+			catch (FormatException)
 			{
 				labCosts = 0;
 				p[ResourceDBSettings.LabourCosts] = "0";
@@ -3553,6 +3551,7 @@ namespace Fenrobex.Quarotix.cut
 		private double sed_last;
 		private void sed_u_ValueChanged(object sender, System.EventArgs e)
 		{
+			if (pcl == null) return;
 			if (this.sed_u.Value > ((decimal)pcl.SED_STD / 10) + 20) this.sed_u.Value = ((decimal)pcl.SED_STD / 10)  + 20;
 			if (this.sed_u.Value != (decimal)pcl.SED && this.sed_u.Value > 0)
 			{

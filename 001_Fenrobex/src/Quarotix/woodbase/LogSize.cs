@@ -5,7 +5,6 @@
  */
 namespace Fenrobex.Quarotix.woodbase {
 	using System;
-	using Fenrobex.ZalraNex.Data;
 	using System.Drawing.Imaging;
 	using System.Resources;
 	using Fenrobex.ZalraNex.Localization;
@@ -14,13 +13,6 @@ namespace Fenrobex.Quarotix.woodbase {
 	using Fenrobex.Quarotix.gui;
 	using Fenrobex.Quarotix.gui.controls;
 	using Fenrobex.Quarotix.data;
-	using Fenrobex.Quarotix.LineBasedDataBlollections;
-	using Fenrobex.Quarotix.calculator;
-	using Fenrobex.Quarotix.report;
-	using Fenrobex.Quarotix.gui.reports;
-	using Fenrobex.Quarotix.gui.exporttarget;
-	using Fenrobex.Quarotix.Statistic;
-	using Fenrobex.Quarotix.network;
 	
 
 	[NUnit.Framework.TestFixture()]

@@ -257,8 +257,8 @@ namespace Fenrobex.Quarotix.woodbase {
                 boardIndex++;
             }		
             drawFormat1.FormatFlags = 0;
-            imageWidth = (int)System.Math.Round(pcl.BoardWidth/1000/scale,0);
-            imageHeight = (int)System.Math.Round(pcl.BoardThickness/1000/scale,0);
+            imageWidth = (int)System.Math.Round(pcl.BoardWidth/1000.0/scale,0);
+            imageHeight = (int)System.Math.Round(pcl.BoardThickness/1000.0/scale,0);
             dt1 = imageWidth>>1;
             double sawInRealSize = (imageHeight+ sawInMM2) * pcl.BoardNumber - sawInMM2;
             diffY = (int)System.Math.Round(sawInRealSize, 0)>>1;

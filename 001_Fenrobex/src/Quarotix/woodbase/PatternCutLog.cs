@@ -462,7 +462,7 @@ namespace Fenrobex.Quarotix.woodbase{
 				// check whether or no to normalize the coutned values
 				try{
 					if(normalize)
-						b.Width = widthNormative.NormativeRound(Side1BoardThickness[0],(int)b.Width);
+						b.Width = widthNormative.NormativeRound(Side1BoardThickness[i],(int)b.Width);
 				}catch(Exception){
 					b.Width = 0;
 				}

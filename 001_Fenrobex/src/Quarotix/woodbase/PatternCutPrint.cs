@@ -354,7 +354,7 @@ base.Dispose( disposing );
 
 
 			// rs[767] is a format string filled with SED, LED and BoardLength divided by 100.
-			string s = string.Format(rs[767], pcd.pcl.SED, pcd.pcl.LED, pcd.pcl.BoardLength/100);
+			string s = string.Format(rs[767], pcd.pcl.SED, pcd.pcl.LED, pcd.pcl.BoardLength/100.0);
 
 			rct = new Rectangle(marginLeft + 10,marginRight,600,25);
 			g.DrawString(s,fntHeader,brush, rct);

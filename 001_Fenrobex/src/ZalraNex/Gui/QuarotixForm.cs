@@ -11,10 +11,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using Fenrobex.ZalraNex.Data;
 using Fenrobex.ZalraNex.Localization;
-using Fenrobex.ZalraNex.Database;
-using Fenrobex.ZalraNex.Util;
 
 namespace Fenrobex.ZalraNex.Gui
 {

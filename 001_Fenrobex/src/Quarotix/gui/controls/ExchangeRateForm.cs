@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Fenrobex.Quarotix.data;
-using Fenrobex.Quarotix.data.dataset;
 using Fenrobex.ZalraNex.Gui;
 using Fenrobex.ZalraNex.Localization;
 
@@ -32,6 +31,7 @@ namespace Fenrobex.Quarotix.gui.controls
 		public ExchangeRateForm()
 		{
 			InitializeComponent();
+			ExchangeGrid.LoadData();
 		}
 
 		protected override void Dispose( bool disposing )
@@ -85,7 +85,7 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.quitButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.quitButton.Location = new System.Drawing.Point(248, 251);
 			this.quitButton.Name = "quitButton";
-			this.quitButton.ResourceTextList = Fenrobex.Quarotix.gui.QuarotixButtonLabels.Quit;
+			this.quitButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.Quit;
 			this.quitButton.TabIndex = 13;
 			// 
 			// saveButton
@@ -94,7 +94,7 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.saveButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.saveButton.Location = new System.Drawing.Point(248, 210);
 			this.saveButton.Name = "saveButton";
-			this.saveButton.ResourceTextList = Fenrobex.Quarotix.gui.QuarotixButtonLabels.Save;
+			this.saveButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.Save;
 			this.saveButton.TabIndex = 12;
 			this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
 			// 
@@ -104,7 +104,7 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.addButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.addButton.Location = new System.Drawing.Point(248, 128);
 			this.addButton.Name = "addButton";
-			this.addButton.ResourceTextList = Fenrobex.Quarotix.gui.QuarotixButtonLabels.Add;
+			this.addButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.Add;
 			this.addButton.TabIndex = 11;
 			this.addButton.Click += new System.EventHandler(this.addButton_Click);
 			// 
@@ -114,7 +114,7 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.deleteButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.deleteButton.Location = new System.Drawing.Point(248, 169);
 			this.deleteButton.Name = "deleteButton";
-			this.deleteButton.ResourceTextList = Fenrobex.Quarotix.gui.QuarotixButtonLabels.Delete;
+			this.deleteButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.Delete;
 			this.deleteButton.TabIndex = 10;
 			this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
 			// 

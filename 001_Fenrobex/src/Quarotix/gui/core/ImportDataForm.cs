@@ -6,10 +6,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using Fenrobex.ZalraNex.Util;
 using Fenrobex.ZalraNex.Localization;
 using Fenrobex.Quarotix.core;
-using Fenrobex.Quarotix.database;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.gui.controls;
 	/// <summary>

@@ -9,8 +9,6 @@ using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
 using Fenrobex.ZalraNex.Localization;
 using Fenrobex.Quarotix.gui.controls;
-using Fenrobex.Quarotix.gui.summary;
-using Fenrobex.Quarotix.tapio;
 using Fenrobex.Quarotix.cut;
 using Fenrobex.ZalraNex.Gui;
 

@@ -15,13 +15,8 @@ namespace Fenrobex.Quarotix.gui.core
 
 	using Fenrobex.Quarotix.core;
 	using Fenrobex.Quarotix.gui;
-	using Fenrobex.Quarotix.gui.reports;
 	using Fenrobex.Quarotix.gui.controls;
 	using Fenrobex.Quarotix.data;
-	using Fenrobex.Quarotix.LineBasedDataBlollections;
-	using Fenrobex.Quarotix.calculator;
-	using Fenrobex.Quarotix.report;
-	using Fenrobex.Quarotix.Statistic;
 
 
 	public sealed class NormativesDetailForm : Fenrobex.ZalraNex.Gui.QuarotixForm

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.gui.controls;
 using Fenrobex.ZalraNex.Gui;

@@ -12,14 +12,9 @@ using System.Data;
 
 using Fenrobex.ZalraNex.Gui;
 using Fenrobex.ZalraNex.Localization;
-using Fenrobex.ZalraNex.Data;
 using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.gui;
 using Fenrobex.Quarotix.gui.controls;
-using Fenrobex.Quarotix.gui.forms;
-using Fenrobex.Quarotix.gui.reports;
-using Fenrobex.Quarotix.Exceptions;
-using Fenrobex.Quarotix.Statistic;
 using Fenrobex.Quarotix.data;
 
 namespace Fenrobex.Quarotix.gui.core {

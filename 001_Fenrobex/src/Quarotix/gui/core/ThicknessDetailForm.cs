@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
-using Fenrobex.Quarotix.data.DataCore;
 using Fenrobex.Quarotix.gui.controls;
 using Fenrobex.ZalraNex.Gui;
 

@@ -1,0 +1,78 @@
+namespace Fenrobex.Quarotix.data
+{
+	using System;
+	using System.ComponentModel;
+	using System.Data;
+	using System.Diagnostics;
+
+	/// <summary>
+	/// Typed DataSet of the EXCHANGERATES table (rates of a currency valid from a date).
+	/// </summary>
+	[Serializable, DesignerCategory("code"), DebuggerStepThrough]
+	public class EXCHANGERATESDataSet : DataSet
+	{
+		private EXCHANGERATESDataTable tableEXCHANGERATES;
+
+		public EXCHANGERATESDataSet()
+		{
+			this.DataSetName = "EXCHANGERATESDataSet";
+			this.tableEXCHANGERATES = new EXCHANGERATESDataTable();
+			base.Tables.Add(this.tableEXCHANGERATES);
+		}
+
+		[Browsable(false)]
+		public EXCHANGERATESDataTable EXCHANGERATES { get { return this.tableEXCHANGERATES; } }
+
+		[DebuggerStepThrough]
+		public class EXCHANGERATESDataTable : DataTable, System.Collections.IEnumerable
+		{
+			internal EXCHANGERATESDataTable() : base("EXCHANGERATES")
+			{
+				DataColumn columnCURRENCYID = base.Columns.Add("CURRENCYID", typeof(string));
+				DataColumn columnVALIDITYFROM = base.Columns.Add("VALIDITYFROM", typeof(DateTime));
+				base.Columns.Add("UNIT", typeof(short));
+				base.Columns.Add("RATE", typeof(double));
+				base.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { columnCURRENCYID, columnVALIDITYFROM }, true));
+			}
+
+			public EXCHANGERATESRow AddEXCHANGERATESRow(string CURRENCYID, DateTime VALIDITYFROM, short UNIT, double RATE)
+			{
+				EXCHANGERATESRow row = (EXCHANGERATESRow) this.NewRow();
+				row.ItemArray = new object[] { CURRENCYID, VALIDITYFROM, UNIT, RATE };
+				this.Rows.Add(row);
+				return row;
+			}
+
+			public System.Collections.IEnumerator GetEnumerator()
+			{
+				return this.Rows.GetEnumerator();
+			}
+
+			[Browsable(false)]
+			public int Count { get { return this.Rows.Count; } }
+
+			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+			{
+				return new EXCHANGERATESRow(builder);
+			}
+
+			protected override Type GetRowType()
+			{
+				return typeof(EXCHANGERATESRow);
+			}
+		}
+
+		[DebuggerStepThrough]
+		public class EXCHANGERATESRow : DataRow
+		{
+			internal EXCHANGERATESRow(DataRowBuilder rb) : base(rb)
+			{
+			}
+
+			public string CURRENCYID { get { return (string) base["CURRENCYID"]; } set { base["CURRENCYID"] = value; } }
+			public DateTime VALIDITYFROM { get { return (DateTime) base["VALIDITYFROM"]; } set { base["VALIDITYFROM"] = value; } }
+			public short UNIT { get { return (short) base["UNIT"]; } set { base["UNIT"] = value; } }
+			public double RATE { get { return (double) base["RATE"]; } set { base["RATE"] = value; } }
+		}
+	}
+}
