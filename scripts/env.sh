@@ -5,6 +5,9 @@ export CUTLOG_DATA=${CUTLOG_DATA:-$ROOT/var/data}
 export CUTLOG_SCHEMA=$ROOT/003_FenrobexQuarotixmain/db/quarotix.sql
 export MONO_IOMAP=all
 mkdir -p "$CUTLOG_DATA" "$ROOT/var"
+# Firebird's lock files, kept apart for each data folder so that runs side by side do not wait on each other
+export FIREBIRD_LOCK=$CUTLOG_DATA/fblock
+mkdir -p "$FIREBIRD_LOCK"
 
 # FirebirdClient P/Invokes fbembed: map it to the client library by name.
 export MONO_CONFIG=$ROOT/var/mono-config

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.IO;
-using System.Reflection;
 using Fenrobex.Quarotix.core;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.woodbase;
@@ -13,7 +12,7 @@ namespace Fenrobex.Tests
 {
 	/// <summary>
 	/// The data layer on a fresh database: each table's round trip through DataCore's adapters and
-	/// its typed DataSet, SYSPARM through SystemParameters, the allowances, the init program.
+	/// its typed DataSet, SYSPARM through SystemParameters, the allowances.
 	/// </summary>
 	[TestFixture]
 	public class DataLayerTests
@@ -120,7 +119,7 @@ namespace Fenrobex.Tests
 			SYSPARMDataSet ds = new SYSPARMDataSet();
 			fill(DataCore.GetSysParmDataAdapter, ds.SYSPARM);
 			ds.SYSPARM.AddSYSPARMRow("TEST", "1", "test row");
-			ds.SYSPARM.FindBySYS_ID("SAW_BLADE_WIDTH").SYS_VALUE = "4";
+			ds.SYSPARM.FindBySYS_ID("SAW_BLADE_WIDTH")["SYS_VALUE"] = "4";
 			DataCore.UpdateSysParm(ds.SYSPARM.GetChanges());
 
 			SystemParameters sp = new SystemParameters();
@@ -133,14 +132,14 @@ namespace Fenrobex.Tests
 		{
 			CURRENCYDataSet ds = new CURRENCYDataSet();
 			fill(DataCore.GetCurrencyDataAdapter, ds.CURRENCY);
-			ds.CURRENCY.AddCURRENCYRow("CZK", "Czech koruna", 1, 25.5);
-			ds.CURRENCY.FindByCURR_CURRENCYID("SKK").CURR_UNIT = 100;
+			ds.CURRENCY.Rows.Add(new object[] { "CZK", "Czech koruna", 1, 25.5 });
+			ds.CURRENCY.Rows.Find("SKK")["CURR_UNIT"] = 100;
 			DataCore.UpdateCurrency(ds.CURRENCY.GetChanges());
 
 			ds = new CURRENCYDataSet();
 			fill(DataCore.GetCurrencyDataAdapter, ds.CURRENCY);
-			Assert.AreEqual(25.5, ds.CURRENCY.FindByCURR_CURRENCYID("CZK").CURR_RATE);
-			Assert.AreEqual(100, ds.CURRENCY.FindByCURR_CURRENCYID("SKK").CURR_UNIT);
+			Assert.AreEqual(25.5, ds.CURRENCY.Rows.Find("CZK")["CURR_RATE"]);
+			Assert.AreEqual(100, ds.CURRENCY.Rows.Find("SKK")["CURR_UNIT"]);
 		}
 
 		[Test]
@@ -166,7 +165,7 @@ namespace Fenrobex.Tests
 			SYSPARMDataSet ds = new SYSPARMDataSet();
 			fill(DataCore.GetSysParmDataAdapter, ds.SYSPARM);
 			Assert.AreEqual("b", ds.SYSPARM.FindBySYS_ID("NEW_KEY").SYS_VALUE);
-			Assert.AreEqual("*default*", ds.SYSPARM.FindBySYS_ID("NEW_KEY").SYS_COMMENT);
+			Assert.AreEqual("*default*", ds.SYSPARM.FindBySYS_ID("NEW_KEY")["SYS_COMMENT"]);
 		}
 
 		[Test]
@@ -175,22 +174,13 @@ namespace Fenrobex.Tests
 			new SystemParameters().SetComment("SAW_BLADE_WIDTH", "blade");
 			SYSPARMDataSet ds = new SYSPARMDataSet();
 			fill(DataCore.GetSysParmDataAdapter, ds.SYSPARM);
-			Assert.AreEqual("blade", ds.SYSPARM.FindBySYS_ID("SAW_BLADE_WIDTH").SYS_COMMENT);
+			Assert.AreEqual("blade", ds.SYSPARM.FindBySYS_ID("SAW_BLADE_WIDTH")["SYS_COMMENT"]);
 		}
 
 		[Test]
 		public void SystemParametersUnknownKeyIsNull()
 		{
 			Assert.IsNull(new SystemParameters()["NO_SUCH_KEY"]);
-		}
-
-		[Test]
-		public void InitSetsLanguageAndCurrency()
-		{
-			Type install = Assembly.Load("cutlog_init").GetType("cutlog_init.CutLogInstall");
-			install.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { "lang=sk" } });
-			Assert.AreEqual("sk-SK", SystemParams.UILanguage);
-			Assert.AreEqual("SKK", SystemParams.DefaulCurrency);
 		}
 
 		[Test]

@@ -44,6 +44,12 @@ namespace Fenrobex.Tests
 			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
+		static void Pick(object f, string combo, string item)
+		{
+			ComboBox c = (ComboBox)F(f, combo);
+			c.SelectedIndex = c.Items.IndexOf(item);
+		}
+
 		[Test]
 		public void OptimizesHandCheckedLog()
 		{
@@ -118,7 +124,7 @@ namespace Fenrobex.Tests
 					Color c = bmp.GetPixel(x, y);
 					if (c.G > c.R + 40 && c.G > c.B + 40) green++;
 				}
-			Assert.Greater(green, 2000);
+			Assert.Greater(green, 4000);
 		}
 
 		[Test]
@@ -140,8 +146,7 @@ namespace Fenrobex.Tests
 		{
 			using (PatternCutForm f = new PatternCutForm())
 			{
-				ComboBox th = (ComboBox)F(f, "thicknessComboBox1");
-				th.SelectedIndex = th.Items.IndexOf("50");
+				Pick(f, "thicknessComboBox1", "50");
 				((RadioButton)F(f, "widthStepRadio")).Checked = true;
 				((ComboBox)F(f, "thicknessCentralCB1")).SelectedIndex = 3;
 				int[] t = ((PatternCutLog)F(f, "pcl")).Side1BoardThickness;
@@ -157,6 +162,9 @@ namespace Fenrobex.Tests
 		{
 			using (PatternCutForm f = new PatternCutForm())
 			{
+				Pick(f, "thicknessComboBox1", "50");
+				Pick(f, "widthComboBox", "250");
+				Pick(f, "lengthCombo", "400");
 				PatternCutLog p = (PatternCutLog)F(f, "pcl");
 				((TextBox)F(f, "materPrice")).Text = "1000";
 				double mat = Math.Round(1000 * p.LogVolume / p.TimberVolumeTotal, 0);

@@ -19,8 +19,9 @@ namespace Fenrobex.Tests
 			SystemParams.DesignMode = false;
 			RegistryKey rks = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");
 			string path = (string)rks.GetValue("Common AppData") + @"\Fenrobex\CutLog\quarotix.fdb";
-			FbConnection.ClearAllPools();
-			File.Delete(path);
+			// Firebird takes the backslashes literally, MONO_IOMAP does not: drop through Firebird
+			try { FbConnection.DropDatabase(DataCore.QuarotixFBConnection.ConnectionString); }
+			catch (FbException) { }
 			string script = "CREATE DATABASE '" + path + "' USER 'SYSDBA' PASSWORD 'masterkey';\n"
 				+ File.ReadAllText(Environment.GetEnvironmentVariable("CUTLOG_SCHEMA"));
 			ProcessStartInfo psi = new ProcessStartInfo("isql-fb", "-q -b");
@@ -34,6 +35,10 @@ namespace Fenrobex.Tests
 				if (p.ExitCode != 0) throw new Exception("isql-fb failed: " + p.ExitCode);
 			}
 			DataCore.ReconnectDataBase();
+			// the pool closes connections on another thread, which the embedded engine under Mono does not survive
+			FbConnectionStringBuilder cs = new FbConnectionStringBuilder(DataCore.QuarotixFBConnection.ConnectionString);
+			cs.Pooling = false;
+			DataCore.QuarotixFBConnection.ConnectionString = cs.ConnectionString;
 		}
 	}
 }

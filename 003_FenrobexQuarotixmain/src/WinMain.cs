@@ -40,11 +40,13 @@ namespace Fenrobex.Quarotix.main
 				SystemParams.DesignMode = false;
 
 				SystemParameters sp = new SystemParameters();
+				Arguments arguments = new Arguments(parm);
+				try
+				{
 				String uilang = SystemParams.UILanguage;
 				if (uilang == null) {
 					SystemParams.UILanguage = "en-GB";
 				}
-				Arguments arguments = new Arguments(parm);
 				try {
 					CultureInfo ivar = new CultureInfo(SystemParams.UILanguage);
 					Thread.CurrentThread.CurrentCulture = ivar;
@@ -58,8 +60,6 @@ namespace Fenrobex.Quarotix.main
 
 				splashForm.SetLogText("starting");
 
-				try
-				{
 					// Test for database connection
 					splashForm.SetLogText("connecting to database");
 					DataCore.QuarotixDBConnection.Open();
@@ -87,6 +87,7 @@ namespace Fenrobex.Quarotix.main
 				if (arguments["config"] != null) 
 				{
 					// start the supervisor config app
+					splashForm.hideForm();
 					Application.Run(new LangForm());
 				}
 				else 
@@ -126,7 +127,9 @@ namespace Fenrobex.Quarotix.main
 			{
                 MessageBox.Show(e.ToString());
             }
-			
+			// detach pooled connections now: FirebirdClient's own detach at process exit hangs the
+			// embedded engine under Mono and keeps the process and its database lock alive
+			FirebirdSql.Data.FirebirdClient.FbConnection.ClearPool(DataCore.QuarotixFBConnection);
 		}
 
 		[Conditional("DEBUG")]

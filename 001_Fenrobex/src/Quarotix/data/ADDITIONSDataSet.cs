@@ -24,7 +24,7 @@ namespace Fenrobex.Quarotix.data
 		public ADDITIONSDataTable ADDITIONS { get { return this.tableADDITIONS; } }
 
 		[DebuggerStepThrough]
-		public class ADDITIONSDataTable : DataTable, System.Collections.IEnumerable
+		public class ADDITIONSDataTable : DataTable
 		{
 			internal ADDITIONSDataTable() : base("ADDITIONS")
 			{
@@ -47,14 +47,6 @@ namespace Fenrobex.Quarotix.data
 				return (ADDITIONSRow) this.Rows.Find(new object[] { ADD_SPECIESID, ADD_SIZE });
 			}
 
-			public System.Collections.IEnumerator GetEnumerator()
-			{
-				return this.Rows.GetEnumerator();
-			}
-
-			[Browsable(false)]
-			public int Count { get { return this.Rows.Count; } }
-
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
 			{
 				return new ADDITIONSRow(builder);
@@ -73,8 +65,6 @@ namespace Fenrobex.Quarotix.data
 			{
 			}
 
-			public string ADD_SPECIESID { get { return (string) base["ADD_SPECIESID"]; } set { base["ADD_SPECIESID"] = value; } }
-			public int ADD_SIZE { get { return (int) base["ADD_SIZE"]; } set { base["ADD_SIZE"] = value; } }
 			public double ADD_ADDITION { get { return (double) base["ADD_ADDITION"]; } set { base["ADD_ADDITION"] = value; } }
 		}
 	}

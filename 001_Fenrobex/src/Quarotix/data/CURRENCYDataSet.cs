@@ -35,26 +35,10 @@ namespace Fenrobex.Quarotix.data
 				base.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { columnCURR_CURRENCYID }, true));
 			}
 
-			public CURRENCYRow AddCURRENCYRow(string CURR_CURRENCYID, string CURR_COMMENT, short CURR_UNIT, double CURR_RATE)
-			{
-				CURRENCYRow row = (CURRENCYRow) this.NewRow();
-				row.ItemArray = new object[] { CURR_CURRENCYID, CURR_COMMENT, CURR_UNIT, CURR_RATE };
-				this.Rows.Add(row);
-				return row;
-			}
-
-			public CURRENCYRow FindByCURR_CURRENCYID(string CURR_CURRENCYID)
-			{
-				return (CURRENCYRow) this.Rows.Find(new object[] { CURR_CURRENCYID });
-			}
-
 			public System.Collections.IEnumerator GetEnumerator()
 			{
 				return this.Rows.GetEnumerator();
 			}
-
-			[Browsable(false)]
-			public int Count { get { return this.Rows.Count; } }
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
 			{
@@ -74,10 +58,7 @@ namespace Fenrobex.Quarotix.data
 			{
 			}
 
-			public string CURR_CURRENCYID { get { return (string) base["CURR_CURRENCYID"]; } set { base["CURR_CURRENCYID"] = value; } }
-			public string CURR_COMMENT { get { return (string) base["CURR_COMMENT"]; } set { base["CURR_COMMENT"] = value; } }
-			public short CURR_UNIT { get { return (short) base["CURR_UNIT"]; } set { base["CURR_UNIT"] = value; } }
-			public double CURR_RATE { get { return (double) base["CURR_RATE"]; } set { base["CURR_RATE"] = value; } }
+			public string CURR_CURRENCYID { get { return (string) base["CURR_CURRENCYID"]; } }
 		}
 	}
 }

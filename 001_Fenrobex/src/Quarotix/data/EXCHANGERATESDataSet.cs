@@ -24,7 +24,7 @@ namespace Fenrobex.Quarotix.data
 		public EXCHANGERATESDataTable EXCHANGERATES { get { return this.tableEXCHANGERATES; } }
 
 		[DebuggerStepThrough]
-		public class EXCHANGERATESDataTable : DataTable, System.Collections.IEnumerable
+		public class EXCHANGERATESDataTable : DataTable
 		{
 			internal EXCHANGERATESDataTable() : base("EXCHANGERATES")
 			{
@@ -41,11 +41,6 @@ namespace Fenrobex.Quarotix.data
 				row.ItemArray = new object[] { CURRENCYID, VALIDITYFROM, UNIT, RATE };
 				this.Rows.Add(row);
 				return row;
-			}
-
-			public System.Collections.IEnumerator GetEnumerator()
-			{
-				return this.Rows.GetEnumerator();
 			}
 
 			[Browsable(false)]
@@ -68,11 +63,6 @@ namespace Fenrobex.Quarotix.data
 			internal EXCHANGERATESRow(DataRowBuilder rb) : base(rb)
 			{
 			}
-
-			public string CURRENCYID { get { return (string) base["CURRENCYID"]; } set { base["CURRENCYID"] = value; } }
-			public DateTime VALIDITYFROM { get { return (DateTime) base["VALIDITYFROM"]; } set { base["VALIDITYFROM"] = value; } }
-			public short UNIT { get { return (short) base["UNIT"]; } set { base["UNIT"] = value; } }
-			public double RATE { get { return (double) base["RATE"]; } set { base["RATE"] = value; } }
 		}
 	}
 }

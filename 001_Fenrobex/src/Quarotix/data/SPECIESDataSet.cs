@@ -74,7 +74,7 @@ namespace Fenrobex.Quarotix.data
 			{
 			}
 
-			public string SP_ID { get { return (string) base["SP_ID"]; } set { base["SP_ID"] = value; } }
+			public string SP_ID { get { return (string) base["SP_ID"]; } }
 			public string SP_NAME { get { return (string) base["SP_NAME"]; } set { base["SP_NAME"] = value; } }
 			public string SP_LATINNAME { get { return (string) base["SP_LATINNAME"]; } set { base["SP_LATINNAME"] = value; } }
 			public double SP_PRICE { get { return (double) base["SP_PRICE"]; } set { base["SP_PRICE"] = value; } }

@@ -24,7 +24,7 @@ namespace Fenrobex.Quarotix.data
 		public SYSPARMDataTable SYSPARM { get { return this.tableSYSPARM; } }
 
 		[DebuggerStepThrough]
-		public class SYSPARMDataTable : DataTable, System.Collections.IEnumerable
+		public class SYSPARMDataTable : DataTable
 		{
 			internal SYSPARMDataTable() : base("SYSPARM")
 			{
@@ -45,11 +45,6 @@ namespace Fenrobex.Quarotix.data
 			public SYSPARMRow FindBySYS_ID(string SYS_ID)
 			{
 				return (SYSPARMRow) this.Rows.Find(new object[] { SYS_ID });
-			}
-
-			public System.Collections.IEnumerator GetEnumerator()
-			{
-				return this.Rows.GetEnumerator();
 			}
 
 			[Browsable(false)]
@@ -73,9 +68,8 @@ namespace Fenrobex.Quarotix.data
 			{
 			}
 
-			public string SYS_ID { get { return (string) base["SYS_ID"]; } set { base["SYS_ID"] = value; } }
-			public string SYS_VALUE { get { return (string) base["SYS_VALUE"]; } set { base["SYS_VALUE"] = value; } }
-			public string SYS_COMMENT { get { return (string) base["SYS_COMMENT"]; } set { base["SYS_COMMENT"] = value; } }
+			public string SYS_ID { get { return (string) base["SYS_ID"]; } }
+			public string SYS_VALUE { get { return (string) base["SYS_VALUE"]; } }
 		}
 	}
 }

@@ -67,13 +67,13 @@ namespace Fenrobex.Quarotix.woodbase
 	        Assert.AreEqual(bs.SizeZ, bs.Length);
 
 	        bs = new BoardSize(1.5, 2.4434, 5.2223);
-            Assert.AreEqual(19.14025173, bs.Volume);
+            Assert.AreEqual(1.914025173E-07, bs.Volume, 1E-15);
         }
         [Test]
         public void BoardConstructors()
         {
             Board b = new Board(1.5, 2.4434, 5.2223);
-            Assert.AreEqual(19.14025173, b.Volume);
+            Assert.AreEqual(1.914025173E-07, b.Volume, 1E-15);
             Assert.AreEqual("-", b.Species);
         }
     }

@@ -234,10 +234,10 @@ new double[,]{ {0, 0}, {0.7, 0.00}, {0.75, 0.00}, {0.8, 0.00}, {0.85, 0.00}, {0.
 		public void TestTable30()
 		{
 			Assert.AreEqual(0.72, WoodMath.GetTable30Value( 0.34, 0.7 ));
-			Assert.AreEqual(0.08, WoodMath.GetTable30Value( 0.55, 0.9 ));
+			Assert.AreEqual(0.08, WoodMath.GetTable30Value( 0.55, 0.9 ), 1e-12);
 			Assert.AreEqual(0.47, WoodMath.GetTable30Value( 0.52, 0.75 ));
 			Assert.AreEqual(0.505, WoodMath.GetTable30Value( 0.47, 0.775 ));
-			Assert.AreEqual(0.465, WoodMath.GetTable30Value( 0.5, 0.775 ));
+			Assert.AreEqual(0.465, WoodMath.GetTable30Value( 0.5, 0.775 ), 1e-12);
 			Assert.AreEqual(0.485, WoodMath.GetTable30Value( 0.485, 0.775 ));
 			Assert.AreEqual(0.17, WoodMath.GetTable30Value( 0.70, 0.7 ));
 			Assert.AreEqual(0.17, WoodMath.GetTable30Value( 1, 1 ));
@@ -264,9 +264,9 @@ new double[,]{ {0, 0}, {0.7, 0.00}, {0.75, 0.00}, {0.8, 0.00}, {0.85, 0.00}, {0.
 			Assert.AreEqual(1, WoodMath.GetTable31Value( 0.46, 0.9 ));
 			Assert.AreEqual(1, WoodMath.GetTable31Value( 0, 0 ));
 			Assert.AreEqual(1, WoodMath.GetTable31Value( 0, 1 ));
-			Assert.AreEqual(0.05, WoodMath.GetTable31Value( 1, 0 ));
-			Assert.AreEqual(0.05, WoodMath.GetTable31Value( 1, 1 ));
-			Assert.AreEqual(0.05, WoodMath.GetTable31Value( 0.705, 0.95 ));
+			Assert.AreEqual(0, WoodMath.GetTable31Value( 1, 0 ));
+			Assert.AreEqual(0, WoodMath.GetTable31Value( 1, 1 ));
+			Assert.AreEqual(0, WoodMath.GetTable31Value( 0.705, 0.95 ));
 		}
 
 

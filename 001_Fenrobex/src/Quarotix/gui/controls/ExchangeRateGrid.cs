@@ -37,6 +37,10 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.ExchangeDS = new EXCHANGERATESDataSet();
 			da.Fill(this.ExchangeDS.EXCHANGERATES);
 			DataCore.QuarotixDBConnection.Close();
+			// The view exists before the styles change: Mono's DataGrid reports a data source change
+			// when its styles change while it has none yet, and the forms then bind to DV.
+			DV = new DataView(ExchangeDS.EXCHANGERATES);
+			DV.Sort = "CURRENCYID";
 
 			QuarotixDataGridTableStyle dgts = new QuarotixDataGridTableStyle();
 			dgts.MappingName = "EXCHANGERATES";
@@ -71,8 +75,6 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.TableStyles.Clear();
 			this.TableStyles.Add(dgts);
 
-			DV = new DataView(ExchangeDS.EXCHANGERATES);
-			DV.Sort = "CURRENCYID";
 			SetDataBinding(DV, "");
 			this.ReadOnly = true;
 		}

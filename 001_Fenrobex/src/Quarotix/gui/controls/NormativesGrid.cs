@@ -46,6 +46,9 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.NormativeDS = new data.NORMATIVESDataSet();
 			DBdataAdapter6.Fill(this.NormativeDS.NORMATIVES);
 			data.DataCore.QuarotixDBConnection.Close();
+			// made before the styles change, which Mono's DataGrid reports as a data source change
+			this.DV = new System.Data.DataView(this.NormativeDS.NORMATIVES);
+			this.DV.Sort = "NORM_NUMBER";
 
 			controls.QuarotixDataGridTableStyle DataGridTableStyle6 = new controls.QuarotixDataGridTableStyle();
 			DataGridTableStyle6.MappingName = "NORMATIVES";
@@ -79,8 +82,6 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.TableStyles.Clear();
 			this.TableStyles.Add(DataGridTableStyle6);
 
-			this.DV = new System.Data.DataView(this.NormativeDS.NORMATIVES);
-			this.DV.Sort = "NORM_NUMBER";
 			this.SetDataBinding(this.DV, "");
 			this.ReadOnly = true;
 

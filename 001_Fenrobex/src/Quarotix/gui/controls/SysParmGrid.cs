@@ -30,6 +30,10 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.SysParmDS = new SYSPARMDataSet();
 			da.Fill(this.SysParmDS.SYSPARM);
 			DataCore.QuarotixDBConnection.Close();
+			// The view exists before the styles change: Mono's DataGrid reports a data source change
+			// when its styles change while it has none yet, and the forms then bind to DV.
+			this.DV = new DataView(this.SysParmDS.SYSPARM);
+			this.DV.Sort = "SYS_ID";
 
 			QuarotixDataGridTableStyle table = new QuarotixDataGridTableStyle();
 			table.MappingName = "SYSPARM";
@@ -57,8 +61,6 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.TableStyles.Clear();
 			this.TableStyles.Add(table);
 
-			this.DV = new DataView(this.SysParmDS.SYSPARM);
-			this.DV.Sort = "SYS_ID";
 			this.SetDataBinding(this.DV, "");
 			this.ReadOnly = true;
 		}

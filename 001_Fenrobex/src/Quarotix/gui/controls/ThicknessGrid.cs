@@ -31,6 +31,10 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.ThicknessDS = new THICKNESSDataSet();
 			da.Fill(this.ThicknessDS.THICKNESS);
 			DataCore.QuarotixDBConnection.Close();
+			// The view exists before the styles change: Mono's DataGrid reports a data source change
+			// when its styles change while it has none yet, and the forms then bind to DV.
+			this.DV = new DataView(this.ThicknessDS.THICKNESS);
+			this.DV.Sort = "TH_THICKNESS";
 
 			QuarotixDataGridTableStyle table = new QuarotixDataGridTableStyle();
 			table.MappingName = "THICKNESS";
@@ -64,8 +68,6 @@ namespace Fenrobex.Quarotix.gui.controls
 			this.TableStyles.Clear();
 			this.TableStyles.Add(table);
 
-			this.DV = new DataView(this.ThicknessDS.THICKNESS);
-			this.DV.Sort = "TH_THICKNESS";
 			this.SetDataBinding(this.DV, "");
 			this.ReadOnly = true;
 		}

@@ -229,7 +229,7 @@ namespace Fenrobex.Quarotix.gui.core
 						{
 							additionElement = xd.CreateElement("allowance", "");
 							additionElement.SetAttribute("size", "", addRowView["ADD_SIZE"].ToString());
-							additionElement.SetAttribute("allowance", "", addRowView["ADD_ADDITION"].ToString());
+							additionElement.SetAttribute("allowance", "", Convert.ToString(addRowView["ADD_ADDITION"], System.Globalization.CultureInfo.InvariantCulture));
 							allowancesElement.AppendChild(additionElement);
 						}
 

@@ -478,7 +478,7 @@ using Fenrobex.Quarotix.gui.controls;
 			if(ins.Length==0 || ins==null) return 0;
 			try
 			{
-				return double.Parse(ins);
+				return double.Parse(ins, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch
 			{

@@ -859,10 +859,9 @@ namespace Fenrobex.Quarotix.gui.core
             ResourceString res = new ResourceString();
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                CutLogXmlFile key2 = new CutLogXmlFile(openFileDialog1.FileName);
-        
                 try
                 {
+                    CutLogXmlFile key2 = new CutLogXmlFile(openFileDialog1.FileName);
                     File.Copy(openFileDialog1.FileName, Application.StartupPath + @"\CutLog.xml", true);
                 }
                 catch(Exception ex)
@@ -960,7 +959,7 @@ namespace Fenrobex.Quarotix.gui.core
                 
                 }
             }
-            catch (WebException)
+            catch (Exception)
             {
                 if (showStatus == true)
                 {

@@ -303,7 +303,7 @@ namespace Fenrobex.Quarotix.gui.core
 			
 			if(res == DialogResult.OK){
 				normativesGrid.NormativeDS.NORMATIVES.AddNORMATIVESRow(
-					(string)nf.normativeDetail1.norm_Number,
+					nf.normativeDetail1.norm_Number.Text.Trim(),
 					(string)nf.normativeDetail1.norm_Desc,
 					(int)nf.normativeDetail1.norm_Length,
 					(int)nf.normativeDetail1.norm_Length_To,
@@ -315,7 +315,7 @@ namespace Fenrobex.Quarotix.gui.core
 				
 				normativesGrid.LoadData();
 				
-				int index = normativesGrid.DV.Find((string)nf.normativeDetail1.norm_Number);
+				int index = normativesGrid.DV.Find(nf.normativeDetail1.norm_Number.Text.Trim());
 				
 				normativesGrid.MoveCursorTo(index);
 				normativesGrid.Focus();

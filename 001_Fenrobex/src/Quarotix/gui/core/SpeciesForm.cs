@@ -51,7 +51,7 @@ namespace Fenrobex.Quarotix.gui.core
                 this.speciesDetail1.sp_LatinName.DataBindings.Add("Text",this.speciesGrid1.DV,"SP_LATINNAME");
 		}
         void enableControls() {
-            this.deleteButton.Enabled=this.saveButton.Enabled=this.speciesGrid1.DV.Count>0!=false;
+            this.deleteButton.Enabled=this.saveButton.Enabled=this.speciesGrid1.DV.Count>0!=false && !new CutLogXmlFile().DisableControls;
         }
 		protected override void Dispose( bool disposing ){
 			if( disposing ){

@@ -62,7 +62,7 @@ namespace Fenrobex.Quarotix.gui.core {
 			this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.cancelButton.Location = new System.Drawing.Point(200, 168);
 			this.cancelButton.Name = "cancelButton";
-			this.cancelButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.None;
+			this.cancelButton.ResourceTextList = Fenrobex.Quarotix.gui.controls.QuarotixButtonLabels.Cancel;
 			this.cancelButton.TabIndex = 2;
 			this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
 			// 

@@ -22,6 +22,7 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
                 return;
             }
             loadData();
+            this.ItemCheck += new ItemCheckEventHandler(this.sizeItemCheck);
         }
         /// <summary>
         /// Освобождает используемые ресурсы.
@@ -64,6 +65,9 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
             }catch(Exception e){
                 throw e;
             }
+        }
+        private void sizeItemCheck(object sender, ItemCheckEventArgs e) {
+            this.ToExport[this.specID[e.Index.ToString()]] = (e.NewValue == CheckState.Checked) ? "yes" : "no";
         }
     }
 }
