@@ -3,7 +3,7 @@
 cd "$(dirname "$0")/.."
 # each run has a data folder (and so a registry and database) of its own
 export CUTLOG_DATA=$PWD/var/testdata-$$
-trap 'rm -rf "$CUTLOG_DATA"' EXIT
+trap 'rm -rf "$CUTLOG_DATA" "$CUTLOG_DB"' EXIT
 . scripts/env.sh
 export PATH=$ROOT/stubs/bin:$PATH
 runner=${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.runners/2.6.4/tools/nunit-console.exe

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
@@ -65,6 +64,24 @@ namespace Fenrobex.Tests
 		{
 			if (host != null) host.Dispose();
 			host = null;
+		}
+
+		/// <summary>
+		/// In demo the screen's controls stay locked after Mono's grid reports its data source again
+		/// when the shown form makes its handle.
+		/// </summary>
+		[Test]
+		public void DemoKeepsSpeciesDeleteAndSaveDisabled()
+		{
+			System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+			answer.Interval = 100;
+			answer.Tick += delegate { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) if (f.Modal) f.DialogResult = DialogResult.OK; };
+			answer.Start();
+			SpeciesForm form = new SpeciesForm();
+			answer.Dispose();
+			form.Show();
+			Assert.IsFalse(((Control)field(form, "deleteButton")).Enabled || ((Control)field(form, "saveButton")).Enabled);
+			form.Dispose();
 		}
 
 		[Test]

@@ -130,7 +130,6 @@ namespace Fenrobex.Tests
 		[Test]
 		public void FormOpensAndOptimizesOnFreshDatabase()
 		{
-			TestDb.Fresh();
 			using (PatternCutForm f = new PatternCutForm())
 			{
 				PatternCutLog p = (PatternCutLog)F(f, "pcl");

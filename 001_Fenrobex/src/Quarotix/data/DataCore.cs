@@ -64,7 +64,10 @@ namespace Fenrobex.Quarotix.data
 			getDbPath();
 
 			cs.Dialect = 3;
-			cs.Pooling = true;
+			// No pooling: FirebirdClient's pool detaches idle and cleared connections on thread-pool threads
+			// (cleanup timer, ClearPool's Parallel.ForEach), and the embedded engine under Mono hangs there;
+			// without it each Close detaches on the thread that opened.
+			cs.Pooling = false;
 			cs.PacketSize = 8192;
 			cs.ServerType = FbServerType.Embedded;
 
