@@ -35,10 +35,6 @@ namespace Fenrobex.Tests
 				if (p.ExitCode != 0) throw new Exception("isql-fb failed: " + p.ExitCode);
 			}
 			DataCore.ReconnectDataBase();
-			// the pool closes connections on another thread, which the embedded engine under Mono does not survive
-			FbConnectionStringBuilder cs = new FbConnectionStringBuilder(DataCore.QuarotixFBConnection.ConnectionString);
-			cs.Pooling = false;
-			DataCore.QuarotixFBConnection.ConnectionString = cs.ConnectionString;
 		}
 	}
 }

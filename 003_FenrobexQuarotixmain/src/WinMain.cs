@@ -127,9 +127,7 @@ namespace Fenrobex.Quarotix.main
 			{
                 MessageBox.Show(e.ToString());
             }
-			// detach pooled connections now: FirebirdClient's own detach at process exit hangs the
-			// embedded engine under Mono and keeps the process and its database lock alive
-			FirebirdSql.Data.FirebirdClient.FbConnection.ClearPool(DataCore.QuarotixFBConnection);
+			
 		}
 
 		[Conditional("DEBUG")]
