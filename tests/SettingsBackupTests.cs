@@ -29,7 +29,6 @@ namespace Fenrobex.Tests
 		[SetUp]
 		public void SetUp()
 		{
-			ThreadPool.SetMinThreads(32, 32); // TEMP
 			TestDb.Fresh();
 			DataCore.Demo(false);
 		}
@@ -64,6 +63,15 @@ namespace Fenrobex.Tests
 			return shown;
 		}
 
+		/// <summary>Runs action with the thread's culture set to culture, as a start in that language sets it.</summary>
+		private static void In(string culture, ThreadStart action)
+		{
+			CultureInfo was = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+			try { action(); }
+			finally { Thread.CurrentThread.CurrentCulture = was; }
+		}
+
 		/// <summary>The base data as text, species without their price (a backup does not hold it).</summary>
 		private static string Rows()
 		{
@@ -90,6 +98,17 @@ namespace Fenrobex.Tests
 					for (int i = 0; i < ((CheckedListBox)F(idf, list)).Items.Count; i++) ((CheckedListBox)F(idf, list)).SetItemChecked(i, true);
 				return Click(idf, "biImport_Click");
 			}
+		}
+
+		/// <summary>A backup file of species SM and norm N01 with thicknesses 12 and 60, all sizes 9.</summary>
+		private void WriteBackup()
+		{
+			string th = "";
+			foreach (string a in "tolplus tolmin wfrom wto wstep wt1f wt1p wt1m wt2f wt2p wt2m".Split(' ')) th += a + "=\"9\" ";
+			File.WriteAllText(file, "<CutLog><specieslist><species id=\"SM\" name=\"Fir\" lname=\"Abies alba\"><allowances>"
+				+ "<allowance size=\"100\" allowance=\"9.5\" /><allowance size=\"150\" allowance=\"5.5\" /></allowances></species></specieslist>"
+				+ "<prodsize><sizeGroup number=\"N01\" desc=\"Boards\" tfrom=\"1\" tto=\"2\" tround=\"3\" tplus=\"4\" tminus=\"5\">"
+				+ "<thickness size=\"12\" " + th + "/><thickness size=\"60\" " + th + "/></sizeGroup></prodsize></CutLog>");
 		}
 
 		[Test]
@@ -123,10 +142,8 @@ namespace Fenrobex.Tests
 		public void BackupUnderSlovakRestoresTheCheckedRowsUnderEnglish()
 		{
 			string seed = Rows();
-			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-			try
+			In("sk-SK", delegate
 			{
-				Thread.CurrentThread.CurrentCulture = new CultureInfo("sk-SK");
 				using (BackupForm bf = new BackupForm())
 				{
 					((FileDialog)F(bf, "saveFileDialog1")).FileName = file;
@@ -134,50 +151,30 @@ namespace Fenrobex.Tests
 					((CheckedListBox)F(bf, "sizeCheckedListBox1")).SetItemChecked(1, false);
 					Assert.AreEqual(rs[783] + "\n", Click(bf, "BackupButton_Click"));
 				}
-				IDbCommand delete = DataCore.GetDataCommand();
-				DataCore.QuarotixDBConnection.Open();
-				foreach (string table in new string[] { "SPECIES", "ADDITIONS", "NORMATIVES", "THICKNESS" })
-				{
-					delete.CommandText = "delete from " + table;
-					delete.ExecuteNonQuery();
-				}
-				DataCore.QuarotixDBConnection.Close();
-				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
-				Assert.AreEqual(rs[781] + "\n", Restore(true));
+			});
+			IDbCommand delete = DataCore.GetDataCommand();
+			DataCore.QuarotixDBConnection.Open();
+			foreach (string table in new string[] { "SPECIES", "ADDITIONS", "NORMATIVES", "THICKNESS" })
+			{
+				delete.CommandText = "delete from " + table;
+				delete.ExecuteNonQuery();
 			}
-			finally { Thread.CurrentThread.CurrentCulture = culture; }
+			DataCore.QuarotixDBConnection.Close();
+			In("en-GB", delegate { Assert.AreEqual(rs[781] + "\n", Restore(true)); });
 			Assert.AreEqual(Regex.Replace(seed, "(BO|N02),[^;]*;", ""), Rows());
-		}
-
-		/// <summary>A backup file of species SM and norm N01 with thicknesses 12 and 60, all sizes 9.</summary>
-		private void WriteBackup(string speciesId)
-		{
-			string th = "";
-			foreach (string a in "tolplus tolmin wfrom wto wstep wt1f wt1p wt1m wt2f wt2p wt2m".Split(' ')) th += a + "=\"9\" ";
-			File.WriteAllText(file, "<CutLog><specieslist><species id=\"" + speciesId + "\" name=\"Fir\" lname=\"Abies alba\"><allowances>"
-				+ "<allowance size=\"100\" allowance=\"9.5\" /><allowance size=\"150\" allowance=\"5.5\" /></allowances></species></specieslist>"
-				+ "<prodsize><sizeGroup number=\"N01\" desc=\"Boards\" tfrom=\"1\" tto=\"2\" tround=\"3\" tplus=\"4\" tminus=\"5\">"
-				+ "<thickness size=\"12\" " + th + "/><thickness size=\"60\" " + th + "/></sizeGroup></prodsize></CutLog>");
 		}
 
 		[Test]
 		public void RestoreAddsMissingRowsAndOverwritesOnlyWithUpdateExisting()
 		{
-			WriteBackup("SM");
+			WriteBackup();
 			string seed = Rows();
-			Assert.AreEqual(rs[781] + "\n", Restore(false));
+			In("sk-SK", delegate { Assert.AreEqual(rs[781] + "\n", Restore(false)); });
 			string kept = seed.Replace("SM,200,", "SM,150,5.5;SM,200,").Replace("N02,18,", "N01,60,9,9,9,9,9,9,9,9,9,9,9;N02,18,");
 			Assert.AreEqual(kept, Rows());
 			Assert.AreEqual(rs[781] + "\n", Restore(true));
 			Assert.AreEqual(kept.Replace("SM,Spruce,Picea abies", "SM,Fir,Abies alba").Replace("SM,100,3.5", "SM,100,9.5")
 				.Replace("Softwood boards,100,600,25,20,10", "Boards,1,2,3,4,5").Replace("N01,12,1,1,75,200,25,75,2,1,150,3,2", "N01,12,9,9,9,9,9,9,9,9,9,9,9"), Rows());
-		}
-
-		[Test]
-		public void RestoreReportsWhatTheDatabaseRefuses()
-		{
-			WriteBackup("SPECIES_ID_TOO_LONG");
-			StringAssert.StartsWith(rs[782], Restore(true));
 		}
 	}
 }

@@ -359,11 +359,11 @@ using Fenrobex.Quarotix.gui.controls;
 					if(arow==null)
 					{
 						ads.ADDITIONS.AddADDITIONSRow(row.SP_ID,str2int(dvi["ADD_SIZE"].ToString()),
-							str2double(dvi["ADD_ADDITION"].ToString()));
+							(double)dvi["ADD_ADDITION"]);
 					}
 					else if(updateExisting.Checked)
 					{
-						arow.ADD_ADDITION=str2double(dvi["ADD_ADDITION"].ToString());
+						arow.ADD_ADDITION=(double)dvi["ADD_ADDITION"];
 					}
 				}
 			}
