@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Fenrobex.Quarotix.cut;
 using Fenrobex.Quarotix.data;
 using Fenrobex.Quarotix.gui.controls;
 using Fenrobex.Quarotix.gui.core;
@@ -210,6 +211,8 @@ namespace Fenrobex.Tests
 			ThicknessForm tf = new ThicknessForm(shown.norm_Number.Text.Trim());
 			ThicknessGrid thicknesses = (ThicknessGrid)field(tf, "thicknessGrid1");
 			Assert.AreEqual(0, thicknesses.DV.Count);
+			tf.Show();  // the empty grid, the form's first control, takes the focus
+			Application.DoEvents();
 			ThicknessDetailForm thdf = new ThicknessDetailForm();
 			thdf.ThicknessDS = thicknesses.ThicknessDS;
 			thdf.NormID = (string)field(tf, "NormID");
@@ -245,6 +248,19 @@ namespace Fenrobex.Tests
 			THICKNESSDataSet.THICKNESSRow thRow = thdf.ThicknessDS.THICKNESS.FindByTH_NORM_NUMBERTH_THICKNESS(thdf.NormID, int.Parse(thdf.thicknessDetail1.ThThickness.Text.Trim()));
 			Assert.AreEqual("Thickness 25 already exists in normative N01.", string.Format(new ResourceString()[109], thRow.TH_THICKNESS, thRow.TH_NORM_NUMBER));
 			tf.Dispose();
+		}
+
+		/// <summary>Calculations keeps a profit within the 0-100 % that the pattern cut takes.</summary>
+		[Test]
+		public void CalculationsProfitFitsThePatternCut()
+		{
+			using (CalculationSettingsForm form = new CalculationSettingsForm())
+			{
+				((TextBox)field(form, "profit")).Text = "150";
+				call(form, "OkButton_Click", null, EventArgs.Empty);
+			}
+			using (PatternCutForm f = new PatternCutForm())
+				Assert.AreEqual(100, ((NumericUpDown)field(f, "profitValueNum")).Value);
 		}
 
 		[Test]

@@ -140,6 +140,50 @@ namespace Fenrobex.Tests
 			}
 		}
 
+		/// <summary>The opening log, BK 12x75/100, has no side boards: its empty pass grids take the focus.</summary>
+		[Test]
+		public void EmptyPassGridsTakeTheFocus()
+		{
+			using (PatternCutForm f = new PatternCutForm())
+			{
+				f.Show();
+				Assert.AreEqual(0, ((TIMBERDataSet)F(f, "TimberDS")).TIMBER.Rows.Count + ((TIMBERDataSet)F(f, "TimberDS2")).TIMBER.Rows.Count);
+				((Control)F(f, "timberPass1")).Focus();
+				Application.DoEvents();
+				((Control)F(f, "timberPass2")).Focus();
+				Application.DoEvents();
+			}
+		}
+
+		/// <summary>A first d too small to cut goes back to the d of the form's opening optimization.</summary>
+		[Test]
+		public void TooSmallFirstDGoesBackToTheLastOptimization()
+		{
+			using (PatternCutForm f = new PatternCutForm())
+			{
+				NumericUpDown d = (NumericUpDown)F(f, "sed_u");
+				decimal opened = d.Value;
+				d.Value = 5;
+				PatternCutLog p = (PatternCutLog)F(f, "pcl");
+				Assert.AreEqual(opened, d.Value);
+				Assert.Greater(p.BoardNumber, 0);
+				Assert.AreEqual(p.BoardNumber.ToString(), ((Label)F(f, "boardNumber")).Text);
+			}
+		}
+
+		[Test]
+		public void PricesOnOpeningUseTheSavedCalculation()
+		{
+			SystemParameters sp = new SystemParameters();
+			sp["_LABOURCOSTS"] = "450.5"; sp["_BURDENRATE"] = "80"; sp["_PROFIT"] = "15";
+			try
+			{
+				using (PatternCutForm f = new PatternCutForm())
+					Assert.AreEqual("530.5 80", ((TextBox)F(f, "totCosts")).Text + " " + ((TextBox)F(f, "netProfitTxt")).Text);
+			}
+			finally { sp["_LABOURCOSTS"] = sp["_BURDENRATE"] = sp["_PROFIT"] = "0"; }
+		}
+
 		[Test]
 		public void EqualAndDecreasingSideThicknesses()
 		{

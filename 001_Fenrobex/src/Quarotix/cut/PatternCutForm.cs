@@ -494,6 +494,7 @@ namespace Fenrobex.Quarotix.cut
 				p[ResourceDBSettings.Profit] = "0";
 			}
 			profitValueNum.Text = profit.ToString();
+			priceRecount();
 
 			tsbPrint.Text = rs[508];
 		}
@@ -3263,12 +3264,14 @@ namespace Fenrobex.Quarotix.cut
 			this.timberPass1.TableStyles.Add(this.getTableStyle());
 			DataView dv;
 			dv = new DataView(TimberDS.TIMBER);
+			dv.AllowNew = false;
 			timberPass1.DataBindings.Clear();
 			timberPass1.SetDataBinding(dv, "");
 			this.timberPass2.TableStyles.Clear();
 			this.timberPass2.TableStyles.Add(this.getTableStyle());
 			DataView dv2;
 			dv2 = new DataView(TimberDS2.TIMBER);
+			dv2.AllowNew = false;
 			timberPass2.DataBindings.Clear();
 			timberPass2.SetDataBinding(dv2, "");
 		}
@@ -3309,6 +3312,7 @@ namespace Fenrobex.Quarotix.cut
 		{
 			PatternCutLog p = (PatternCutLog)sender;
 			this.sed_u.Value = p.SED_U == 0 ? (decimal)p.SED : (decimal)p.SED_U;
+			sed_last = (double)this.sed_u.Value;
 			this.led.Text = p.LED.ToString();
 			this.logVolume.Text = Math.Round(p.LogVolume, 4).ToString();
 			this.ds.Text = Math.Round(p.Ds, 2).ToString();

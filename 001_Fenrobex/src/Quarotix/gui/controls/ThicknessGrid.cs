@@ -35,6 +35,8 @@ namespace Fenrobex.Quarotix.gui.controls
 			// when its styles change while it has none yet, and the forms then bind to DV.
 			this.DV = new DataView(this.ThicknessDS.THICKNESS);
 			this.DV.Sort = "TH_THICKNESS";
+			// no new-row line: Mono's DataGrid throws when an empty grid with one gets the focus
+			this.DV.AllowNew = false;
 
 			QuarotixDataGridTableStyle table = new QuarotixDataGridTableStyle();
 			table.MappingName = "THICKNESS";

@@ -186,14 +186,14 @@ namespace Fenrobex.Quarotix.gui.core
 		}
 
 		/// <summary>
-		/// Saves a value the way the pattern cut parses it, the profit as int and the costs as
-		/// double; text that is no number is saved as 0.
+		/// Saves a value the way the pattern cut parses it, the profit as int within its 0-100 % and
+		/// the costs as double; text that is no number is saved as 0.
 		/// </summary>
 		private void save(string key, string text, bool integer)
 		{
 			try
 			{
-				sp[key] = integer ? int.Parse(text).ToString() : double.Parse(text).ToString();
+				sp[key] = integer ? Math.Min(100, Math.Max(0, int.Parse(text))).ToString() : double.Parse(text).ToString();
 			}
 			catch
 			{
