@@ -70,7 +70,7 @@ namespace Fenrobex.Tests
 		{
 			SysParmGrid grid = bound(new SysParmGrid());
 			grid.LoadData();
-			Assert.AreEqual("SAW_BLADE_WIDTH Version", shown(grid));
+			Assert.AreEqual("_DEFAULTCURRENCY _UILANGUAGE SAW_BLADE_WIDTH Version", shown(grid));
 		}
 
 		[Test]

@@ -1,4 +1,8 @@
 using System;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
 using Fenrobex.ZalraNex.Localization;
 using NUnit.Framework;
 
@@ -23,21 +27,37 @@ namespace Fenrobex.Tests
 			"772 774 775 776 777 778 779 781 782 783 784 785 786 787 804 900 901 902 903 905 906 907 908 " +
 			"909 910 911 912 913 914 915 916 917 918 919 920 921 922 923 924 1002 1003 2000 2001";
 
+		/// <summary>
+		/// In each UI culture (the English file is the neutral one, sk-SK its satellite) every id has a
+		/// text of that culture's own file, read through ResourceString as the UI culture changes.
+		/// </summary>
 		[Test]
 		public void EveryIdHasATextAndFormatsTheArgumentsItsCallersPass()
 		{
 			ResourceString rs = new ResourceString();
-			foreach (string id in Ids.Split(' '))
+			ResourceManager rm = new ResourceManager("Localisation.Resources", Assembly.LoadFrom("Localisation.dll"));
+			CultureInfo was = Thread.CurrentThread.CurrentUICulture;
+			try
 			{
-				string[] p = id.Split(':');
-				string text = rs[int.Parse(p[0])];
-				Assert.IsFalse(String.IsNullOrEmpty(text), "no text for " + p[0]);
-				if (p.Length == 1) continue;
-				object[] args = new object[int.Parse(p[1])];
-				for (int i = 0; i < args.Length; i++) args[i] = "<" + i + ">";
-				string s = String.Format(text, args);
-				foreach (object a in args) StringAssert.Contains((string)a, s, p[0] + " drops an argument");
+				foreach (string culture in new string[] { "", "sk-SK" })
+				{
+					Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture == "" ? "en-GB" : culture);
+					ResourceSet own = rm.GetResourceSet(new CultureInfo(culture), true, false);
+					foreach (string id in Ids.Split(' '))
+					{
+						string[] p = id.Split(':');
+						string text = rs[int.Parse(p[0])];
+						Assert.IsFalse(String.IsNullOrEmpty(text), "no text for " + p[0]);
+						Assert.AreEqual(own.GetString(String.Format("{0:0000}", int.Parse(p[0]))), text, culture + " " + p[0]);
+						if (p.Length == 1) continue;
+						object[] args = new object[int.Parse(p[1])];
+						for (int i = 0; i < args.Length; i++) args[i] = "<" + i + ">";
+						string s = String.Format(text, args);
+						foreach (object a in args) StringAssert.Contains((string)a, s, p[0] + " drops an argument");
+					}
+				}
 			}
+			finally { Thread.CurrentThread.CurrentUICulture = was; }
 		}
 	}
 }

@@ -116,6 +116,8 @@ namespace Fenrobex.Tests
 		{
 			using (LangForm lf = new LangForm())
 			{
+				// the seed's defaults, as cutlog_init writes them for English
+				Assert.AreEqual("en-GB EUR", ((ComboBox)F(lf, "Language")).Text + " " + ((ComboBox)F(lf, "currencyComboBox")).Text);
 				((ComboBox)F(lf, "Language")).SelectedItem = "sk-SK";
 				((CurrencyComboBox)F(lf, "currencyComboBox")).CURRENCY = "SKK";
 				((MaskedTextBox)F(lf, "preferedThickness")).Text = "25";

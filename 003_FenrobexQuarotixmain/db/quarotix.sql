@@ -67,6 +67,8 @@ CREATE TABLE EXCHANGERATES (
 
 INSERT INTO SYSPARM VALUES ('Version', '1.0', 'Database version');
 INSERT INTO SYSPARM VALUES ('SAW_BLADE_WIDTH', '3', 'Saw blade width in mm');
+INSERT INTO SYSPARM VALUES ('_UILANGUAGE', 'en-GB', 'User interface language');
+INSERT INTO SYSPARM VALUES ('_DEFAULTCURRENCY', 'EUR', 'Default currency');
 
 INSERT INTO SPECIES VALUES ('SM', 'Spruce', 'Picea abies', 60);
 INSERT INTO SPECIES VALUES ('BO', 'Pine', 'Pinus sylvestris', 55);

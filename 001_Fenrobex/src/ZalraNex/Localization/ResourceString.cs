@@ -17,10 +17,6 @@ namespace Fenrobex.ZalraNex.Localization
 		static ResourceManager rm;
 		static bool translate = false;	// Use translation, if true translate
 
-
-		static CultureInfo ci;
-
-
 		public string this[string stringID]
 		{
 			get
@@ -61,9 +57,6 @@ namespace Fenrobex.ZalraNex.Localization
 		/// </summary>
 		static public void LoadStrings()
 		{
-			// get current culture
-			ci = Thread.CurrentThread.CurrentCulture;
-
 			Assembly a = Assembly.LoadFrom( "Localisation.dll" );
 			rm = new ResourceManager( "Localisation.Resources", a );
 		}
@@ -119,7 +112,7 @@ namespace Fenrobex.ZalraNex.Localization
 				LoadStrings();
 			}
 
-			string retMessage = rm.GetString( id, ci );
+			string retMessage = rm.GetString( id, Thread.CurrentThread.CurrentUICulture );
 			return retMessage;
 
 		}	// End of GetString()

@@ -227,6 +227,7 @@ namespace Fenrobex.Quarotix.gui.core
             if (val.Equals("yes"))
             {
                 thUpdate = new Thread(new ThreadStart(doUpdateCheck));
+                thUpdate.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
                 thUpdate.Start();
             }
         
