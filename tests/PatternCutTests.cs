@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -104,6 +105,33 @@ namespace Fenrobex.Tests
 			p.Side1BoardThickness[3] = 0;
 			p.DoOptimization();
 			Assert.AreEqual("nothing", events);
+		}
+
+		/// <summary>
+		/// A thickness not in the norm rounds to 0; a norm row that cannot be read leaves the shared
+		/// connection closed.
+		/// </summary>
+		[Test]
+		public void NormativeWidthOfMissingOrUnreadableThickness()
+		{
+			Assert.AreEqual(0, new NormativeWidth("N01").NormativeRound(7, 100));
+			IDbCommand cmd = DataCore.GetDataCommand();
+			cmd.CommandText = "insert into THICKNESS (TH_NORM_NUMBER, TH_THICKNESS) values ('N09', 30)";
+			DataCore.QuarotixDBConnection.Open();
+			cmd.ExecuteNonQuery();
+			DataCore.QuarotixDBConnection.Close();
+			try
+			{
+				Assert.Throws<FormatException>(delegate { new NormativeWidth("N09"); });
+				Assert.AreEqual(ConnectionState.Closed, DataCore.QuarotixDBConnection.State);
+			}
+			finally
+			{
+				cmd.CommandText = "delete from THICKNESS where TH_NORM_NUMBER = 'N09'";
+				DataCore.QuarotixDBConnection.Open();
+				cmd.ExecuteNonQuery();
+				DataCore.QuarotixDBConnection.Close();
+			}
 		}
 
 		[Test]

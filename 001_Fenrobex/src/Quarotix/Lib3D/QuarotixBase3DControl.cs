@@ -258,6 +258,8 @@ namespace Fenrobex.Quarotix.Lib3D
 			Gl.glVertex3f(0,0,-1000);
 			Gl.glVertex3f(0,0,1000);
 			Gl.glEnd();
+
+			Gl.glPopMatrix();
 		}
 
 	}

@@ -404,7 +404,7 @@ namespace Fenrobex.Quarotix.cut
 			if (SystemParams.DesignMode) return;
 
 			bmpBack = new Bitmap(img.Width, img.Height);
-			Graphics.FromImage(bmpBack).Clear(Color.White);
+			using (Graphics gBack = Graphics.FromImage(bmpBack)) gBack.Clear(Color.White);
 			img.Image = (Bitmap)bmpBack.Clone();
 
 			rs = new ResourceString();
@@ -3361,7 +3361,7 @@ namespace Fenrobex.Quarotix.cut
 						e.Handled = true;
 						break;
 					case Keys.P:
-						this.printReport();
+						if (!e.Shift) this.printReport();
 						break;
 					case Keys.O:
 						
@@ -3618,7 +3618,7 @@ namespace Fenrobex.Quarotix.cut
 				for (int i=0;i<mx;i++) { pcl.DoOptimization(); }
 				DateTime dt2 = DateTime.Now;
 				TimeSpan ts = dt2-dt1;
-				double ttime=ts.Ticks/10000000;
+				double ttime=ts.TotalSeconds;
 				double sper = mx/ttime;
 				MessageBox.Show(string.Format("Spočítaných schém:{0}\nCelkový čas:{1}\nschém za sekundu:{2}",mx,ttime,sper));
 			}
@@ -3647,8 +3647,8 @@ namespace Fenrobex.Quarotix.cut
 			}
 			DateTime dt2 = DateTime.Now;
 			TimeSpan ts = dt2-dt1;
-			double sper = sp/ts.Seconds;
-			MessageBox.Show(string.Format("Spočítaných schém:{0}\nCelkový čas:{1}\nschém za sekundu:{2}",sp,ts.Seconds,sper));
+			double sper = sp/ts.TotalSeconds;
+			MessageBox.Show(string.Format("Spočítaných schém:{0}\nCelkový čas:{1}\nschém za sekundu:{2}",sp,ts.TotalSeconds,sper));
 			doRecount = true;
 		}
 

@@ -67,12 +67,12 @@ namespace Fenrobex.Quarotix.woodbase {
 		}
 
 		/// <summary>
-		/// Multiplies π by the square of MiddleDiameter and by Length; with 0.227 and 4 this gives
-		/// π × 0.051529 × 4 ≈ 0.648.
+		/// Multiplies π by the square of half the MiddleDiameter and by Length; with 0.227 and 4 this
+		/// gives π × 0.01288225 × 4 ≈ 0.162.
 		/// </summary>
 		public double Volume {
 			get {
-				return Math.PI * Math.Pow(MiddleDiameter,2) * Length;
+				return Math.PI * Math.Pow(MiddleDiameter/2,2) * Length;
 			}
 		}
 		
@@ -85,7 +85,7 @@ namespace Fenrobex.Quarotix.woodbase {
 			NUnit.Framework.Assert.AreEqual(0.227,ls.MiddleDiameter);
 			NUnit.Framework.Assert.AreEqual(0.201,ls.SED);
 			NUnit.Framework.Assert.AreEqual(0.253,ls.LED);
-			NUnit.Framework.Assert.AreEqual(Math.PI*Math.Pow(0.227,2)*4,ls.Volume);
+			NUnit.Framework.Assert.AreEqual(Math.PI*Math.Pow(0.227/2,2)*4,ls.Volume);
 		}
 	}
 }

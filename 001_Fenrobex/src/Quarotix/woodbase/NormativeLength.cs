@@ -44,7 +44,7 @@ namespace Fenrobex.Quarotix.woodbase
 		public int NormativeRound( int lengthToRound )
 		{
 			// Pituus ei kuulu normin alueeseen -> ei pyöristystä.
-			if( (lengthToRound < this.NORM_TIMBER_FROM) || (this.NORM_TIMBER_ROUND == 0) )
+			if( (lengthToRound < this.NORM_TIMBER_FROM) || (lengthToRound > this.NORM_TIMBER_TO) || (this.NORM_TIMBER_ROUND == 0) )
 			{
 				return 0;
 			}

@@ -47,11 +47,16 @@ namespace Fenrobex.Quarotix.woodbase
 						Int32.Parse(thrdr["TH_WIDTH_TOLERANCE2_MINUS"].ToString()));
 					normWidths.Add(Int32.Parse(thrdr["TH_THICKNESS"].ToString()), wd);
 				}
+				thrdr.Close();
 				DataCore.QuarotixDBConnection.Close();
 			}
 			catch(Exception e)
 			{
 				throw e;
+			}
+			finally
+			{
+				DataCore.QuarotixDBConnection.Close();
 			}
 		}
 		/// <summary>
@@ -112,6 +117,8 @@ namespace Fenrobex.Quarotix.woodbase
 			int l, m;
 			
 			Widths wd = (Widths)normWidths[thickness];
+			if(wd == null)																// hrubka nie je v norme
+				return 0;
 			
 			if(widthToRound < wd.TH_WIDTH_FROM - wd.TH_WIDTH_TOLERANCE1_MINUS)			// ak je rozmer nizsi nez najmensi rozmer pre danu hrubku vrati 0
 				return 0;

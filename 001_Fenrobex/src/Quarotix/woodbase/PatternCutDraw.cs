@@ -143,12 +143,13 @@ namespace Fenrobex.Quarotix.woodbase {
         [Browsable(false)]
         public Image PatternImage {
             get {return img;}
-            set {img=value;if (img!=null) g = Graphics.FromImage(img);}
+            set {img=value;if (g!=null) g.Dispose();if (img!=null) g = Graphics.FromImage(img);}
         }
 
         public PictureBox Picture {
             get { return pbox; }
             set { 
+                if (pbox!=null) pbox.Resize -= new EventHandler(pbox_Resize);
                 if (value==null) {
                     pbox = null;
                     img=null;
@@ -158,6 +159,7 @@ namespace Fenrobex.Quarotix.woodbase {
                     pbox.Image=new Bitmap(pbox.Width,pbox.Height);
                     img=value.Image;
                     pbox.Resize += new EventHandler(pbox_Resize);
+                    if (g != null) g.Dispose();
                     if (img != null) g = Graphics.FromImage(img);
                     else g = null;
                 }
@@ -269,7 +271,7 @@ namespace Fenrobex.Quarotix.woodbase {
                     SizeF sz = g.MeasureString(pcl.NormSize,boardFont);
                     int adjustY = (int)System.Math.Round((r1.Height - sz.Height) / 2f, 0);
                     int adjustX = (int)System.Math.Round((r1.Width - sz.Width) / 2f, 0);
-                    g.FillRectangle(new SolidBrush(Color.White),r1.X + adjustX, r1.Y + adjustY,sz.Width,sz.Height);
+                    g.FillRectangle(Brushes.White,r1.X + adjustX, r1.Y + adjustY,sz.Width,sz.Height);
                     g.DrawString(pcl.NormSize,boardFont,blackSolid,r1.X +adjustX, r1.Y + adjustY,drawFormat1);
                 }
                 g.DrawRectangle(prBoardPen,r1);
@@ -293,9 +295,9 @@ namespace Fenrobex.Quarotix.woodbase {
                     SizeF sz = g.MeasureString(b.GetNormSize(),boardFont);
                     int adjustY = (int)System.Math.Round((r1.Height - sz.Height) / 2f, 0);
                     int adjustX = (int)System.Math.Round((r1.Width - sz.Width) / 2f, 0);
-                    g.FillRectangle(new SolidBrush(Color.White),r1.X + adjustX, r1.Y + adjustY,sz.Width,sz.Height);
+                    g.FillRectangle(Brushes.White,r1.X + adjustX, r1.Y + adjustY,sz.Width,sz.Height);
                     g.DrawString(b.GetNormSize(),boardFont,blackSolid,r1.X +adjustX, r1.Y + adjustY,drawFormat1);
-                    g.FillRectangle(new SolidBrush(Color.White),r2.X + adjustX, r2.Y + adjustY,sz.Width,sz.Height);
+                    g.FillRectangle(Brushes.White,r2.X + adjustX, r2.Y + adjustY,sz.Width,sz.Height);
                     g.DrawString(b.GetNormSize(),boardFont,blackSolid,r2.X +adjustX,r2.Y + adjustY,drawFormat1);
                 }
                 g.DrawRectangle(b.MiddleZone?mzBoardPen:szBoardPen,r1);
@@ -305,6 +307,7 @@ namespace Fenrobex.Quarotix.woodbase {
             }
             PrintMode=false;
             boardFont.Dispose();
+            blackBrush.Dispose(); blackSolid.Dispose(); boardBrush.Dispose(); drawFormat1.Dispose();
             if (pbox!=null) pbox.Refresh();
         }
         int getYDiff(int xDiff){
@@ -322,6 +325,7 @@ namespace Fenrobex.Quarotix.woodbase {
             try {
                 Image i = new Bitmap(this.pbox.Width,this.pbox.Height);
                 noRecursive=true;
+                if (g!=null) g.Dispose();
                 if (pbox!=null) {
                     if (pbox.Image!=null) {
                         pbox.Image.Dispose();
@@ -330,6 +334,7 @@ namespace Fenrobex.Quarotix.woodbase {
                     pbox.Image=(Image)((Bitmap)i).Clone();
                     this.img=pbox.Image;
                 }
+                i.Dispose();
                 noRecursive=false;
                 g=System.Drawing.Graphics.FromImage(this.img);
                 if (pcl!=null) RedrawPattern();

@@ -211,7 +211,7 @@ namespace Fenrobex.Quarotix.woodbase{
 		public double QuantitativeYield {
 			get{
 				try{
-					return TimberVolumeTotal / LogVolume;
+					return LogVolume == 0 ? 0 : TimberVolumeTotal / LogVolume;
 				}catch(DivideByZeroException){
 					return 0;
 				}

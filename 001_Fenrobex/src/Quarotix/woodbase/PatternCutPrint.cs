@@ -106,7 +106,7 @@ namespace Fenrobex.Quarotix.woodbase
 					components.Dispose();
 				}
 
-        // The fonts, pen and gray brush are created in the constructor, not by the designer, so
+        // The fonts, string format, pen and gray brush are created in the constructor, not by the designer, so
         // they are released here; each field is nulled so a second call skips it.
         if(fnt != null)
         {
@@ -143,6 +143,11 @@ namespace Fenrobex.Quarotix.woodbase
 			{
 				grayBrush.Dispose();
 				grayBrush = null;
+			}
+			if(sf != null)
+			{
+				sf.Dispose();
+				sf = null;
 			}
 
 	}
@@ -322,9 +327,10 @@ base.Dispose( disposing );
 			e.Graphics.DrawImage(b, marginLeft + ((portionWidth - pSide)>>1), marginRight, pSide,pSide);
 			brush = new SolidBrush(Color.Black);
 			g.DrawString("CutLog optimizer",fnt,brush,marginLeft,portionHeight + marginRight);
+			brush.Dispose();
 			brush = new SolidBrush(Color.Black);
 			g.DrawString(pcd.pcl.FullNormSize, fntBig, brush, marginLeft, marginRight);
-			g.DrawRectangle(new Pen(Color.Black),marginLeft,marginRight,portionWidth,portionHeight);
+			g.DrawRectangle(p,marginLeft,marginRight,portionWidth,portionHeight);
 
 			// Cummulate boards
 			cummulateBoards(pcd.pcl.BoardFirstPassSide, firstSide);
@@ -414,6 +420,7 @@ base.Dispose( disposing );
 
 			// The bitmap is needed only until DrawImage has copied it onto the page.
 			b.Dispose();
+			brush.Dispose();
 		}
 
 		private void cummulateBoards(ArrayList a1, SortedList b1)
@@ -527,6 +534,7 @@ base.Dispose( disposing );
 			g.DrawString(tpt.ToString(),fntHeader,sb,cx + exl_w + 3,ret);
 			g.DrawString(loc.ToString(),fntHeader,sb, cx + can_w + 3,ret);
 			ret += 20;
+			sb.Dispose();
 			return ret;
 		}
 
