@@ -178,6 +178,34 @@ namespace Fenrobex.Tests
 			Assert.AreEqual(5.5, new AdditionsGrid().AdditionsDS.ADDITIONS.FindByADD_SPECIESIDADD_SIZE("SM", 150).ADD_ADDITION);
 		}
 
+		/// <summary>AdditionsDetailForm shows 1001 for an empty size and stays open.</summary>
+		[Test]
+		public void AllowanceEmptySizeIsAnError()
+		{
+			AdditionsDetailForm add = new AdditionsDetailForm();
+			add.AddtionsDS = new AdditionsGrid().AdditionsDS;
+			add.sp_id = "SM";
+			add.AdditionsDetail1.add_Adition.Text = "3";
+			Assert.AreEqual(new ResourceString()[1001] + "\n", SettingsBackupTests.Click(add, "okButton_Click"));
+			Assert.AreNotEqual(DialogResult.OK, add.DialogResult);
+		}
+
+		/// <summary>With no species and no norms the combo boxes that list them open empty.</summary>
+		[Test]
+		public void EmptySpeciesAndNormsListNothing()
+		{
+			IDbCommand delete = DataCore.GetDataCommand();
+			DataCore.QuarotixDBConnection.Open();
+			foreach (string table in new string[] { "ADDITIONS", "THICKNESS", "SPECIES", "NORMATIVES" })
+			{
+				delete.CommandText = "delete from " + table;
+				delete.ExecuteNonQuery();
+			}
+			DataCore.QuarotixDBConnection.Close();
+			Assert.AreEqual(-1, new SpeciesComboBox().SelectedIndex);
+			Assert.AreEqual(-1, new NormativesComboBox().SelectedIndex);
+		}
+
 		/// <summary>
 		/// A number typed with spaces passes NormativesDetailForm's trimmed checks; the norm and the
 		/// thicknesses that ThicknessForm adds for NormativeForm's trimmed number must meet.

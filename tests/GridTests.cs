@@ -81,6 +81,18 @@ namespace Fenrobex.Tests
 			Assert.AreEqual("18 26 40", shown(grid));
 		}
 
+		/// <summary>A grid with its table style resizes without a data source and on a plain table.</summary>
+		[Test]
+		public void GridResizesWithoutViewOrDataSet()
+		{
+			SpeciesGrid grid = bound(new SpeciesGrid());
+			grid.DataSource = null;
+			grid.Width += 10;
+			grid.DataSource = grid.SpeciesDS.SPECIES;
+			grid.Width += 10;
+			Assert.AreEqual(3, grid.BindingContext[grid.DataSource].Count);
+		}
+
 		[Test]
 		public void ExchangeRateGridByCurrency()
 		{

@@ -42,7 +42,7 @@ namespace Fenrobex.Tests
 		/// Runs a form's handler while a timer answers each modal form (file dialog, message box) with
 		/// OK; gives the texts of the message boxes shown. A file dialog keeps the FileName given it.
 		/// </summary>
-		private static string Click(object form, string handler)
+		internal static string Click(object form, string handler)
 		{
 			string shown = "";
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -164,6 +164,18 @@ namespace Fenrobex.Tests
 			DataCore.QuarotixDBConnection.Close();
 			In("en-GB", delegate { Assert.AreEqual(rs[781] + "\n", Restore(true)); });
 			Assert.AreEqual(Regex.Replace(seed, "(BO|N02),[^;]*;", ""), Rows());
+		}
+
+		/// <summary>A path typed into the restore form by hand lists nothing until it names the backup.</summary>
+		[Test]
+		public void RestorePathTypedByHand()
+		{
+			WriteBackup();
+			using (ImportDataForm idf = new ImportDataForm())
+			{
+				foreach (char c in file) ((TextBox)F(idf, "fnm")).Text += c;
+				Assert.AreEqual("SM Fir", ((CheckedListBox)F(idf, "specListBox")).Items[0].ToString());
+			}
 		}
 
 		[Test]

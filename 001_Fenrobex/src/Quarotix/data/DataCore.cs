@@ -188,7 +188,7 @@ namespace Fenrobex.Quarotix.data
 		
 		/// <summary>
 		/// insert, update or delete operation on a DataSet table,
-		/// returns the number of objects modified
+		/// returns the number of objects modified, or -1 when the statement fails
 		/// </summary>
 		public static int ExecuteNonQuery(string sql)
 		{
@@ -201,7 +201,7 @@ namespace Fenrobex.Quarotix.data
 			}
 			catch 
 			{
-				rowsAffected=0;
+				rowsAffected=-1;
 			}
 			finally
 			{

@@ -100,6 +100,7 @@ namespace Fenrobex.ZalraNex.Gui
                 } 
 
                 df.ShowDialog();
+                df.Dispose();
 
                 // Marking it handled stops the control from processing the keystroke after the
                 // dialog closes.

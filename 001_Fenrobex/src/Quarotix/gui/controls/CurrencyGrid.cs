@@ -57,8 +57,8 @@ namespace Fenrobex.Quarotix.gui.controls
 			DataCore.QuarotixDBConnection.Open();                              // open connection to DB
 			DbDataAdapter da = DataCore.GetCurrencyDataAdapter();   // fill the dataset
 			this.CurrencyDS = new CURRENCYDataSet();
-			da.Fill(this.CurrencyDS.CURRENCY);
-			DataCore.QuarotixDBConnection.Close();                             // close connection to DB
+			try { da.Fill(this.CurrencyDS.CURRENCY); }
+			finally { DataCore.QuarotixDBConnection.Close(); }                 // close connection to DB
 
 			// set the grid style
 			QuarotixDataGridTableStyle dgts = new QuarotixDataGridTableStyle();

@@ -228,7 +228,14 @@ namespace Fenrobex.Quarotix.gui.controls
 
 			ExchangeGrid.DV.Delete(rowB);
 
-			saveChanges();
+			try
+			{
+				saveChanges();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(rString[1] + ":" + ex.Message);
+			}
 			ExchangeGrid.LoadData();
 
 			// Deleting row 3 of 5 leaves the cursor on row 2; deleting row 0 leaves it wherever

@@ -68,15 +68,18 @@ namespace Fenrobex.Quarotix.gui.controls
           lengths.Add(s, l);
         }
 
-        // Selecting index 0 needs at least one loaded row, otherwise it throws. It also raises
-        // SelectedIndexChanged.
-        this.SelectedIndex = 0;
-        if (this.toolTips)
+        // Index 0 is selected when a row was loaded, which raises SelectedIndexChanged.
+        if (this.Items.Count > 0) this.SelectedIndex = 0;
+        if (this.toolTips && this.SelectedIndex >= 0)
           toolTip1.SetToolTip(this, this.Norm_Desc);
       }
       catch(Exception e)
       {
         throw e;
+      }
+      finally
+      {
+        data.DataCore.QuarotixDBConnection.Close();
       }
     }
 

@@ -44,8 +44,8 @@ namespace Fenrobex.Quarotix.gui.controls
 			data.DataCore.QuarotixDBConnection.Open();
 			System.Data.Common.DbDataAdapter DBdataAdapter6 = data.DataCore.GetNormativesDataAdapter();
 			this.NormativeDS = new data.NORMATIVESDataSet();
-			DBdataAdapter6.Fill(this.NormativeDS.NORMATIVES);
-			data.DataCore.QuarotixDBConnection.Close();
+			try { DBdataAdapter6.Fill(this.NormativeDS.NORMATIVES); }
+			finally { data.DataCore.QuarotixDBConnection.Close(); }
 			// made before the styles change, which Mono's DataGrid reports as a data source change
 			this.DV = new System.Data.DataView(this.NormativeDS.NORMATIVES);
 			this.DV.Sort = "NORM_NUMBER";

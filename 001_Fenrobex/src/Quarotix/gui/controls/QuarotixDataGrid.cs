@@ -118,7 +118,7 @@ namespace Fenrobex.Quarotix.gui.controls
 				{
 					height += TableStyles[0].HeaderFont.Height + 13;
 				}
-				if(this.BindingContext != null)
+				if(this.BindingContext != null && DataSource != null)
 				{
 					CurrencyManager cm = (CurrencyManager)this.BindingContext[DataSource];
 					int rowCount = 0;
@@ -131,7 +131,11 @@ namespace Fenrobex.Quarotix.gui.controls
 							rowCount = dv.Count;
 						}
 					}
-					else
+					else if(DataSource is DataTable)
+					{
+						rowCount = ((DataTable)DataSource).Rows.Count;
+					}
+					else if(DataSource is DataSet)
 					{
 						DataSet ds = (DataSet)DataSource;
 						if(ds.Tables[0].Rows.Count != 0)

@@ -63,14 +63,18 @@ namespace Fenrobex.Quarotix.gui.controls
 					ln.Add(row.SP_ID, row.SP_LATINNAME);
 					Items.Add(s);
 				}
-				this.SelectedIndex = 0;	
+				if (Items.Count > 0) this.SelectedIndex = 0;	
 
-                if (toolTips)
+                if (toolTips && SelectedIndex >= 0)
 					toolTip1.SetToolTip(this, SpeciesLatinName);
 			}
 			catch (Exception ex)
 			{
 				throw ex;
+			}
+			finally
+			{
+				DataCore.QuarotixDBConnection.Close();
 			}
 		}
 

@@ -126,7 +126,7 @@ namespace Fenrobex.Quarotix.gui.controls
                 }
                 else if (Items.Count > 0)
                 {
-                    int idx = this.FindString(thDefault.ToString());
+                    int idx = this.FindStringExact(thDefault.ToString());
                     try
                     {
                         if (idx >= 0)

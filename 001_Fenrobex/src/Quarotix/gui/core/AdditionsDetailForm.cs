@@ -133,6 +133,12 @@ namespace Fenrobex.Quarotix.gui.core
 		private void okButton_Click(object sender, System.EventArgs e)
 		{
 			ResourceString rs = new ResourceString();
+			if(AdditionsDetail1.add_Size.Text == "")
+			{
+				rs.ErrorMessage(1001);
+				AdditionsDetail1.add_Size.Focus();
+				return;
+			}
 			if(AdditionsDetail1.add_Adition.Text == "")
 			{
 				rs.ErrorMessage(1002);

@@ -317,7 +317,14 @@ namespace Fenrobex.Quarotix.gui.core
             if (DialogResult.Yes != res) return;
             int indx = additionsGrid1.CurrentRowIndex;
             dv.Delete(indx);
-            saveChanges();
+            try
+            {
+                saveChanges();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(rs[1] + ':' + ex.Message);
+            }
             setGridFilter(); 
             if (dv.Count != 0)
                 if (indx != 0)
@@ -377,7 +384,14 @@ namespace Fenrobex.Quarotix.gui.core
                     speciesComboBox1.SpeciesID,
                     (int)   add.AdditionsDetail1.add_Size,
                     (double)add.AdditionsDetail1.add_Adition);
-                saveChanges();     
+                try
+                {
+                    saveChanges();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(rs[1] + ':' + ex.Message);
+                }
                 setGridFilter();
                 if (dv.Count == 1) return;
                 int indx = dv.Find((int)add.AdditionsDetail1.add_Size);

@@ -31,8 +31,8 @@ namespace Fenrobex.Quarotix.gui.core
 			DataCore.QuarotixDBConnection.Open();
 			DbDataAdapter dbadaptadditions = DataCore.GetAdditionsDataAdapter();
 			AdditionsDS = new ADDITIONSDataSet();
-			dbadaptadditions.Fill(AdditionsDS.ADDITIONS);
-			DataCore.QuarotixDBConnection.Close();
+			try { dbadaptadditions.Fill(AdditionsDS.ADDITIONS); }
+			finally { DataCore.QuarotixDBConnection.Close(); }
 
 			QuarotixDataGridTableStyle additionTable = new QuarotixDataGridTableStyle();
 			additionTable. MappingName = "ADDITIONS";

@@ -240,6 +240,10 @@ namespace Fenrobex.Quarotix.gui.core
 			{
 				throw ex;
 			}
+			finally
+			{
+				DataCore.QuarotixDBConnection.Close();
+			}
         }
 
         private void backupSizes(XmlElement root)
@@ -295,6 +299,10 @@ namespace Fenrobex.Quarotix.gui.core
 			catch (Exception ex)
 			{
 				throw ex;
+			}
+			finally
+			{
+				DataCore.QuarotixDBConnection.Close();
 			}
         }
 		#endregion

@@ -221,7 +221,7 @@ using Fenrobex.Quarotix.gui.controls;
 			}
 			catch(Exception)
 			{
-				throw;
+				// a path still being typed, or a file that is no backup, lists nothing to import
 			}
 
 		}
@@ -243,6 +243,7 @@ using Fenrobex.Quarotix.gui.controls;
 			}
 			catch(Exception ex)
 			{
+				DataCore.QuarotixDBConnection.Close();
 				MessageBox.Show(rs[782]+ex.Message,"Info",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}

@@ -228,6 +228,7 @@ namespace Fenrobex.Quarotix.gui.core
             {
                 thUpdate = new Thread(new ThreadStart(doUpdateCheck));
                 thUpdate.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
+                thUpdate.IsBackground = true;
                 thUpdate.Start();
             }
         
@@ -938,10 +939,10 @@ namespace Fenrobex.Quarotix.gui.core
             try
             {
                 imgStr = wClient.OpenRead(Fenrobex.CutLog.Properties.Resources.URLCurrentVersion);
-                imgStrRdr = new StreamReader(imgStr);
-
-                strCurrentVersion = imgStrRdr.ReadLine();
-                imgStrRdr.Close();
+                using (imgStrRdr = new StreamReader(imgStr))
+                {
+                    strCurrentVersion = imgStrRdr.ReadLine();
+                }
 
                 if (currentVersion == strCurrentVersion)
                 {
@@ -966,6 +967,10 @@ namespace Fenrobex.Quarotix.gui.core
                 {
                     res.ErrorMessage(115);
                 }
+            }
+            finally
+            {
+                wClient.Dispose();
             }
         }
 

@@ -320,6 +320,7 @@ namespace Fenrobex.Quarotix.gui.core
 				normativesGrid.MoveCursorTo(index);
 				normativesGrid.Focus();
 			}
+			nf.Dispose();
 		}
 		
 		void NormativeForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)

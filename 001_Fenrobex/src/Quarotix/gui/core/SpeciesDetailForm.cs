@@ -135,8 +135,12 @@ namespace Fenrobex.Quarotix.gui.core
 			string errorStr = speciesDetails.HasErrors();
 			if( errorStr != null )
 			{
-				// Inputs contain errors.
-				MessageBox.Show( errorStr, msg[1], MessageBoxButtons.RetryCancel, MessageBoxIcon.Error );
+				// Inputs contain errors: Retry goes back to the fields, Cancel closes the dialog.
+				if( MessageBox.Show( errorStr, msg[1], MessageBoxButtons.RetryCancel, MessageBoxIcon.Error ) == DialogResult.Cancel )
+				{
+					this.Close();
+					return;
+				}
 				speciesDetails.sp_id.Focus();
 				return;
 			}

@@ -204,6 +204,7 @@ namespace Fenrobex.Quarotix.gui.core
 				this.speciesGrid1.MoveCursorTo(rowpos);
 				this.speciesGrid1.Focus();
 			}
+			sdg.Dispose();
 		}
 
 

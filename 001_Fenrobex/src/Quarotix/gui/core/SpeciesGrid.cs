@@ -49,8 +49,8 @@ namespace Fenrobex.Quarotix.gui.core {
 			DataCore.QuarotixDBConnection.Open();
 			System.Data.Common.DbDataAdapter da = DataCore.GetSpeciesDataAdapter();
 			this.SpeciesDS = new SPECIESDataSet();
-			da.Fill(this.SpeciesDS.SPECIES);
-			DataCore.QuarotixDBConnection.Close();
+			try { da.Fill(this.SpeciesDS.SPECIES); }
+			finally { DataCore.QuarotixDBConnection.Close(); }
 
 			QuarotixDataGridTableStyle table = new QuarotixDataGridTableStyle();
 			// This must equal the DataTable name the bound view exposes; otherwise DataGrid

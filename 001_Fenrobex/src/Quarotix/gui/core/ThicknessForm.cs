@@ -237,7 +237,14 @@ namespace Fenrobex.Quarotix.gui.core
 				return;
 
 			thicknessGrid1.DV.Delete(oldPosition);
-			saveChanges();
+			try
+			{
+				saveChanges();
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show("Error:" + ex.Message);
+			}
 			thicknessGrid1.LoadData(NormID);
 			if((thicknessGrid1.DV.Count > 0) && (oldPosition != 0))
 				thicknessGrid1.MoveCursorTo(oldPosition-1);
@@ -299,6 +306,7 @@ namespace Fenrobex.Quarotix.gui.core
 				thicknessGrid1.MoveCursorTo(newRowNumber);
 				thicknessGrid1.Focus();
 			}			
+			thdf.Dispose();
 		}
 
 		private void enableControls()

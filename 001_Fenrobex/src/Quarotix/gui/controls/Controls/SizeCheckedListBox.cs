@@ -64,6 +64,8 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
                 }
             }catch(Exception e){
                 throw e;
+            }finally{
+                DataCore.QuarotixDBConnection.Close();
             }
         }
         private void sizeItemCheck(object sender, ItemCheckEventArgs e) {
