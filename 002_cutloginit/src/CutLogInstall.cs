@@ -27,9 +27,10 @@ namespace cutlog_init
 			{
 				install.DbUpdate();
 			}
-			catch
+			catch(Exception e)
 			{
-				Console.WriteLine("oops. something bad with DB update!");
+				Console.WriteLine("oops. something bad with DB update! " + e.Message);
+				Environment.ExitCode = 1;
 			}
 		}
 
@@ -63,7 +64,7 @@ namespace cutlog_init
 
 			catch(Exception e)
 			{
-				Console.WriteLine("Error:" + e.Message, "Database error");
+				Console.WriteLine("Error:{0} ({1})", e.Message, "Database error");
 				return;
 			}
 		}

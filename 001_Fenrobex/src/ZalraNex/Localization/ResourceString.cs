@@ -67,7 +67,7 @@ namespace Fenrobex.ZalraNex.Localization
 		/// </summary>
 		public void WarningMessage( int stringID )
 		{
-			MessageBox.Show( GetString( String.Format( "{0:0000}", stringID ) ), GetString( "0002" ), MessageBoxButtons.OK, MessageBoxIcon.Information );
+			MessageBox.Show( GetString( String.Format( "{0:0000}", stringID ) ), GetString( "0002" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
 		}
 
 		/// <summary>
