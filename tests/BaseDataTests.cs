@@ -194,14 +194,7 @@ namespace Fenrobex.Tests
 		[Test]
 		public void EmptySpeciesAndNormsListNothing()
 		{
-			IDbCommand delete = DataCore.GetDataCommand();
-			DataCore.QuarotixDBConnection.Open();
-			foreach (string table in new string[] { "ADDITIONS", "THICKNESS", "SPECIES", "NORMATIVES" })
-			{
-				delete.CommandText = "delete from " + table;
-				delete.ExecuteNonQuery();
-			}
-			DataCore.QuarotixDBConnection.Close();
+			TestDb.Execute("delete from ADDITIONS", "delete from THICKNESS", "delete from SPECIES", "delete from NORMATIVES");
 			Assert.AreEqual(-1, new SpeciesComboBox().SelectedIndex);
 			Assert.AreEqual(-1, new NormativesComboBox().SelectedIndex);
 		}

@@ -115,23 +115,13 @@ namespace Fenrobex.Tests
 		public void NormativeWidthOfMissingOrUnreadableThickness()
 		{
 			Assert.AreEqual(0, new NormativeWidth("N01").NormativeRound(7, 100));
-			IDbCommand cmd = DataCore.GetDataCommand();
-			cmd.CommandText = "insert into THICKNESS (TH_NORM_NUMBER, TH_THICKNESS) values ('N09', 30)";
-			DataCore.QuarotixDBConnection.Open();
-			cmd.ExecuteNonQuery();
-			DataCore.QuarotixDBConnection.Close();
+			TestDb.Execute("insert into THICKNESS (TH_NORM_NUMBER, TH_THICKNESS) values ('N09', 30)");
 			try
 			{
 				Assert.Throws<FormatException>(delegate { new NormativeWidth("N09"); });
 				Assert.AreEqual(ConnectionState.Closed, DataCore.QuarotixDBConnection.State);
 			}
-			finally
-			{
-				cmd.CommandText = "delete from THICKNESS where TH_NORM_NUMBER = 'N09'";
-				DataCore.QuarotixDBConnection.Open();
-				cmd.ExecuteNonQuery();
-				DataCore.QuarotixDBConnection.Close();
-			}
+			finally { TestDb.Execute("delete from THICKNESS where TH_NORM_NUMBER = 'N09'"); }
 		}
 
 		[Test]

@@ -154,14 +154,7 @@ namespace Fenrobex.Tests
 					Assert.AreEqual(rs[783] + "\n", Click(bf, "BackupButton_Click"));
 				}
 			});
-			IDbCommand delete = DataCore.GetDataCommand();
-			DataCore.QuarotixDBConnection.Open();
-			foreach (string table in new string[] { "SPECIES", "ADDITIONS", "NORMATIVES", "THICKNESS" })
-			{
-				delete.CommandText = "delete from " + table;
-				delete.ExecuteNonQuery();
-			}
-			DataCore.QuarotixDBConnection.Close();
+			TestDb.Execute("delete from SPECIES", "delete from ADDITIONS", "delete from NORMATIVES", "delete from THICKNESS");
 			In("en-GB", delegate { Assert.AreEqual(rs[781] + "\n", Restore(true)); });
 			Assert.AreEqual(Regex.Replace(seed, "(BO|N02),[^;]*;", ""), Rows());
 		}

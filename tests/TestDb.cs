@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using Fenrobex.Quarotix.core;
@@ -35,6 +36,22 @@ namespace Fenrobex.Tests
 				if (p.ExitCode != 0) throw new Exception("isql-fb failed: " + p.ExitCode);
 			}
 			DataCore.ReconnectDataBase();
+		}
+
+		/// <summary>Runs SQL statements on the test database over the program's shared connection.</summary>
+		public static void Execute(params string[] statements)
+		{
+			IDbCommand cmd = DataCore.GetDataCommand();
+			DataCore.QuarotixDBConnection.Open();
+			try
+			{
+				foreach (string sql in statements)
+				{
+					cmd.CommandText = sql;
+					cmd.ExecuteNonQuery();
+				}
+			}
+			finally { DataCore.QuarotixDBConnection.Close(); }
 		}
 	}
 }
