@@ -43,14 +43,13 @@ namespace Fenrobex.Quarotix.main
 				Arguments arguments = new Arguments(parm);
 				try
 				{
-				String uilang = SystemParams.UILanguage;
-				if (uilang == null) {
+				if (SystemParams.UILanguage == null) {
 					SystemParams.UILanguage = "en-GB";
 				}
 				try {
-					CultureInfo ivar = new CultureInfo(SystemParams.UILanguage);
-					Thread.CurrentThread.CurrentCulture = ivar;
-					Thread.CurrentThread.CurrentUICulture = ivar;
+					CultureInfo culture = new CultureInfo(SystemParams.UILanguage);
+					Thread.CurrentThread.CurrentCulture = culture;
+					Thread.CurrentThread.CurrentUICulture = culture;
 				} catch (Exception e) {
 					System.Console.WriteLine("Error: "+e.Message);
 					return;
@@ -75,8 +74,8 @@ namespace Fenrobex.Quarotix.main
 				// command line language option
 				{
 					try {
-						CultureInfo ivar = new CultureInfo(arguments["lang"]);
-						Thread.CurrentThread.CurrentUICulture = ivar;
+						CultureInfo culture = new CultureInfo(arguments["lang"]);
+						Thread.CurrentThread.CurrentUICulture = culture;
 					} catch(Exception e) {
 						throw e;
 					}
