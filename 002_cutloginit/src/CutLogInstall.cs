@@ -14,13 +14,13 @@ namespace cutlog_init
 			Console.WriteLine("CutLog initialisation program");
 			Console.WriteLine("(c)2005 John Example");
 
-			Arguments nArgs = new Arguments(args);
+			Arguments arguments = new Arguments(args);
 			CutLogInstall install = new CutLogInstall();
 			
 			// setting language
-			if(nArgs["lang"] != null)
+			if(arguments["lang"] != null)
 			{
-				install.SetLanguage(nArgs["lang"]);				
+				install.SetLanguage(arguments["lang"]);				
 			}
 			
 			try
