@@ -2,7 +2,7 @@
 # CUTLOG_DATA: the folder the registry's "Common AppData" points at (default var/data).
 ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 export CUTLOG_DATA=${CUTLOG_DATA:-$ROOT/var/data}
-export CUTLOG_SCHEMA=$ROOT/003_FenrobexQuarotixmain/db/quarotix.sql
+export CUTLOG_SCHEMA=$ROOT/FenrobexQuarotixmain/db/quarotix.sql
 export MONO_IOMAP=all
 mkdir -p "$CUTLOG_DATA" "$ROOT/var"
 # Firebird's lock files, kept apart for each data folder so that runs side by side do not wait on each other
