@@ -323,12 +323,12 @@ namespace Fenrobex.Quarotix.cut
 			centerTotalPrice = qty * centerBoardPrice;
 			cbTotalPriceTxt.Text = Math.Round(centerTotalPrice,0).ToString();
 
-			double opt = (centerTotalPrice + sideTotalPrice) / (qty + qtySideBoard);
+			double averagePrice = (centerTotalPrice + sideTotalPrice) / (qty + qtySideBoard);
 			totPriceTxt.Text = Math.Round(centerTotalPrice + sideTotalPrice, 0).ToString();
-			double ftotal = Math.Round(opt/totalCosts*100-100,0);
-			newProfitTxt.Text = ftotal.ToString();
+			double newProfit = Math.Round(averagePrice/totalCosts*100-100,0);
+			newProfitTxt.Text = newProfit.ToString();
 
-			newProfitTxt.BackColor = ftotal > 0 ? Color.Gainsboro : Color.MistyRose;
+			newProfitTxt.BackColor = newProfit > 0 ? Color.Gainsboro : Color.MistyRose;
 		}
 
 		private void matPrice_Changed(object sender, System.EventArgs e)
