@@ -410,8 +410,7 @@ namespace Fenrobex.Quarotix.cut
 			rs = new ResourceString();
 			SystemParameters p = new SystemParameters();
 			tabPage3.Text = rs[618];
-			string temp = p["SAW_BLADE_WIDTH"];
-			if (temp == null) { p["SAW_BLADE_WIDTH"] = "3"; p.SetComment("SAW_BLADE_WIDTH", "Saw blade width in mm"); }
+			if (p["SAW_BLADE_WIDTH"] == null) { p["SAW_BLADE_WIDTH"] = "3"; p.SetComment("SAW_BLADE_WIDTH", "Saw blade width in mm"); }
 			try
 			{
 				sawBladeWidth = double.Parse(p["SAW_BLADE_WIDTH"]);
@@ -435,28 +434,28 @@ namespace Fenrobex.Quarotix.cut
 			tsmPrint.Text = rs[912];
 			xm = new CutLogXmlFile();
 
-				string fileCurrency;
+				string currency;
 		
 				try
 				{
-					fileCurrency = SystemParams.DefaulCurrency;
+					currency = SystemParams.DefaulCurrency;
 				}
 				catch
 				{
-					fileCurrency = "?";
+					currency = "?";
 				}
-				label92.Text = fileCurrency;
-				label93.Text = fileCurrency;
+				label92.Text = currency;
+				label93.Text = currency;
 				laCurrency1.Text = label92.Text;
-				label95.Text = fileCurrency;
-				label96.Text = fileCurrency;
-				label62.Text = fileCurrency;
-				label67.Text = fileCurrency;
-				label83.Text = fileCurrency;
-				label57.Text = fileCurrency;
-				label68.Text = fileCurrency;
-				label81.Text = fileCurrency + "/m3";
-				label98.Text = fileCurrency + "/m3";
+				label95.Text = currency;
+				label96.Text = currency;
+				label62.Text = currency;
+				label67.Text = currency;
+				label83.Text = currency;
+				label57.Text = currency;
+				label68.Text = currency;
+				label81.Text = currency + "/m3";
+				label98.Text = currency + "/m3";
 
 			try
 			{
