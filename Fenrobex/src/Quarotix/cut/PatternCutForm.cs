@@ -3216,20 +3216,20 @@ namespace Fenrobex.Quarotix.cut
 			pcl.Side1BoardThickness[7] = th5;
 			pcl.Side1BoardThickness[8] = th5;
 			pcl.Side1BoardThickness[9] = th5;
-			int vt;
+			int boardWidth;
 			try
 			{
-				vt = int.Parse(widthComboBox.Text);
+				boardWidth = int.Parse(widthComboBox.Text);
 			}
 			catch (InvalidCastException)
 			{
-				vt = 0;
+				boardWidth = 0;
 			}
 			catch (FormatException)
 			{
-				vt = 0;
+				boardWidth = 0;
 			}
-			pcl.BoardWidth= vt;
+			pcl.BoardWidth= boardWidth;
 			try
 			{
 				pcl.BoardLength = int.Parse(this.lengthCombo.Text); ;
@@ -3276,9 +3276,9 @@ namespace Fenrobex.Quarotix.cut
 		}
 		private QuarotixDataGridTableStyle getTableStyle()
 		{
-			QuarotixDataGridTableStyle ts1 = new QuarotixDataGridTableStyle();
-			ts1.AllowSorting = false;
-			ts1.MappingName = "TIMBER";
+			QuarotixDataGridTableStyle tableStyle = new QuarotixDataGridTableStyle();
+			tableStyle.AllowSorting = false;
+			tableStyle.MappingName = "TIMBER";
 			DataGridFormattableTextBoxColumn cs0 = new DataGridFormattableTextBoxColumn(0);
 			cs0.MappingName = "PASS";
 			cs0.Width = 50;
@@ -3301,11 +3301,11 @@ namespace Fenrobex.Quarotix.cut
 			cs3.HeaderText = this.rs[726];
 			cs3.ReadOnly = true;
 			cs3.SetCellFormat += new FormatCellEventHandler(cs0_SetCellFormat);
-			ts1.GridColumnStyles.Add(cs0);
-			ts1.GridColumnStyles.Add(cs1);
-			ts1.GridColumnStyles.Add(cs2);
-			ts1.GridColumnStyles.Add(cs3);
-			return ts1;
+			tableStyle.GridColumnStyles.Add(cs0);
+			tableStyle.GridColumnStyles.Add(cs1);
+			tableStyle.GridColumnStyles.Add(cs2);
+			tableStyle.GridColumnStyles.Add(cs3);
+			return tableStyle;
 		}
 		private void pcl_OnOptimizeDone(object sender)
 		{
@@ -3588,20 +3588,20 @@ namespace Fenrobex.Quarotix.cut
 				pcl.Side1BoardThickness[7] = th5;
 				pcl.Side1BoardThickness[8] = th5;
 				pcl.Side1BoardThickness[9] = th5;
-				int vt;
+				int boardWidth;
 				try
 				{
-					vt = int.Parse(widthComboBox.Text);
+					boardWidth = int.Parse(widthComboBox.Text);
 				}
 				catch (InvalidCastException)
 				{
-					vt = 0;
+					boardWidth = 0;
 				}
 				catch (FormatException)
 				{
-					vt = 0;
+					boardWidth = 0;
 				}
-				pcl.BoardWidth= vt;
+				pcl.BoardWidth= boardWidth;
 				try
 				{
 					pcl.BoardLength = int.Parse(this.lengthCombo.Text); ;
