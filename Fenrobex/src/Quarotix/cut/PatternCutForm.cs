@@ -3496,8 +3496,7 @@ namespace Fenrobex.Quarotix.cut
 
 		private void saveImageMI_Click(object sender, System.EventArgs e)
 		{
-			DialogResult result = this.imageSaveDialog.ShowDialog();
-			if (result == DialogResult.OK)
+			if (this.imageSaveDialog.ShowDialog() == DialogResult.OK)
 			{
 				this.img.Image.Save(imageSaveDialog.FileName, System.Drawing.Imaging.ImageFormat.Tiff);
 			}
