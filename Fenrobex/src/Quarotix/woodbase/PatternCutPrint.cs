@@ -235,7 +235,7 @@ base.Dispose( disposing );
 			this.printButton.TabIndex = 0;
 			this.printButton.Text = "&Print";
 			this.printButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.printButton.Click += new System.EventHandler(this.button1_Click);
+			this.printButton.Click += new System.EventHandler(this.printButton_Click);
 			// 
 			// printSetupButton
 			// 
@@ -251,7 +251,7 @@ base.Dispose( disposing );
 			this.printSetupButton.Text = "Print &setup";
 			this.printSetupButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.printSetupButton.Visible = false;
-			this.printSetupButton.Click += new System.EventHandler(this.button2_Click);
+			this.printSetupButton.Click += new System.EventHandler(this.printSetupButton_Click);
 			// 
 			// panel2
 			// 
@@ -423,30 +423,30 @@ base.Dispose( disposing );
 			brush.Dispose();
 		}
 
-		private void cummulateBoards(ArrayList a1, SortedList b1)
+		private void cummulateBoards(ArrayList boards, SortedList boardsBySize)
 		{
 			string key;
-			Board b2;
-			foreach(Board b in a1)
+			Board sizeBoard;
+			foreach(Board b in boards)
 			{
 				// Zero-padded size key, e.g. length 4000, thickness 50, width 150 gives
 				// "004000000050000150". String order then matches length, thickness, then width
 				// while each value fits in six digits.
 				key = String.Format("{0:D6}{1:D6}{2:D6}",(int)b.Length,(int)b.Thickness, (int)b.Width);
-				b2 = b1[key] as Board;
-				if(b2 == null)
+				sizeBoard = boardsBySize[key] as Board;
+				if(sizeBoard == null)
 				{
 					// A new size starts at QTY 2 and each further match adds 2, so QTY is always
 					// even.
 					b.QTY = 2;
-					b1[key] = b;
-					b2 = b1[key] as Board;
+					boardsBySize[key] = b;
+					sizeBoard = boardsBySize[key] as Board;
 				}
 				else
-					b2.QTY += 2;
+					sizeBoard.QTY += 2;
 				// Recomputed after every match, so the stored share reflects the final quantity
 				// once the loop ends.
-				b2.PortionInAllTimber = Math.Round(b2.VolumeQTY/pcd.pcl.TimberVolumeTotal*100,3);
+				sizeBoard.PortionInAllTimber = Math.Round(sizeBoard.VolumeQTY/pcd.pcl.TimberVolumeTotal*100,3);
 			}
 		}
 
@@ -538,7 +538,7 @@ base.Dispose( disposing );
 			return ret;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void printButton_Click(object sender, System.EventArgs e)
 		{
 			// Print runs only after the user confirms the print dialog; any printing exception is
 			// shown in a message box.
@@ -557,7 +557,7 @@ base.Dispose( disposing );
 
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void printSetupButton_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
