@@ -189,27 +189,27 @@ namespace Fenrobex.Quarotix.woodbase {
             scale = pcl.LED/100/size;
             int imageHeight;
             int imageWidth;
-            int sawInMM2=(int)System.Math.Round((double)pcl.SawBladeWidth/1000/scale,0);//vybrúsenie pre log first pass - na strany platni
+            int sawInMM2=(int)System.Math.Round(pcl.SawBladeWidth/1000/scale,0);//vybrúsenie pre log first pass - na strany platni
             if (sawInMM2<2) sawInMM2=2;
             SolidBrush blackBrush=new SolidBrush(Color.Black);
             centerX = img.Width>>1;
             centerY = img.Height>>1;
-            int diameter2=(int)System.Math.Round(pcl.SED/100/scale,0);
-            int x=centerX-(diameter2>>1);
-            int y=centerY-(diameter2>>1);
+            int sedDiameter=(int)System.Math.Round(pcl.SED/100/scale,0);
+            int x=centerX-(sedDiameter>>1);
+            int y=centerY-(sedDiameter>>1);
             g.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            g.DrawEllipse(this.logLinePen,x,y,diameter2,diameter2);
-            int diameter3=(int)System.Math.Round(pcl.Ds/1000/scale,0);
-            x=centerX-(diameter3>>1);
-            y=centerY-(diameter3>>1);
-            g.DrawEllipse(this.middleZonePen,x,y,diameter3,diameter3);
+            g.DrawEllipse(this.logLinePen,x,y,sedDiameter,sedDiameter);
+            int middleZoneDiameter=(int)System.Math.Round(pcl.Ds/1000/scale,0);
+            x=centerX-(middleZoneDiameter>>1);
+            y=centerY-(middleZoneDiameter>>1);
+            g.DrawEllipse(this.middleZonePen,x,y,middleZoneDiameter,middleZoneDiameter);
             x=centerX-(size>>1);
             y=centerY-(size>>1);
             g.DrawEllipse(logLinePen,x,y,size,size);
             SolidBrush blackSolid = new SolidBrush(Color.Black);
-            double boardWidth2 = 0.0;
-            boardWidth2 = pcl.BoardWidth /2;
-            double pomBoardWidth = boardWidth2 /1000.0;
+            double halfBoardWidth = 0.0;
+            halfBoardWidth = pcl.BoardWidth /2;
+            double pomBoardWidth = halfBoardWidth /1000.0;
             int dt1 = (int)System.Math.Round(pomBoardWidth / scale, 0);
             int diffX = dt1;
             int diffY = getYDiff(dt1);
@@ -218,7 +218,7 @@ namespace Fenrobex.Quarotix.woodbase {
             float angle=(float)getAngle(dt1);
             g.DrawArc(prismLinePen, (float)x, (float)y, (float)size, (float)size, 270 - angle, angle*2);
             g.DrawArc(prismLinePen, (float)x, (float)y, (float)size, (float)size, 90 - angle, angle*2);
-            int sawHeight=(int)System.Math.Round((double)pcl.SawBladeWidth/1000/scale,0);
+            int sawHeight=(int)System.Math.Round(pcl.SawBladeWidth/1000/scale,0);
             dt1+=sawHeight;
             Font boardFont=new System.Drawing.Font("Arial",8);
             SolidBrush boardBrush=new System.Drawing.SolidBrush(Color.Black);
@@ -331,7 +331,7 @@ namespace Fenrobex.Quarotix.woodbase {
                         pbox.Image.Dispose();
                         pbox.Image=null;
                     }
-                    pbox.Image=(Image)((Bitmap)i).Clone();
+                    pbox.Image=(Image)i.Clone();
                     this.img=pbox.Image;
                 }
                 i.Dispose();
