@@ -317,7 +317,7 @@ namespace Fenrobex.Quarotix.woodbase{
 			// calculate SED
 			sed_ = Math.Sqrt(2.0) * ( s1 + (double) BoardWidth );
 			
-			sed = round( sed_ / 10.0) * 10.0;
+			sed = roundUp( sed_ / 10.0) * 10.0;
 			sed_std = sed;
 			
 			if(sed_u > 0){
@@ -327,7 +327,7 @@ namespace Fenrobex.Quarotix.woodbase{
 			}
 			
 			// calculate LED
-			led = round( sed + (BoardLength * Taper / 10));
+			led = roundUp( sed + (BoardLength * Taper / 10));
 			
 			if(sed == 0 || led == 0)
 				return;
@@ -486,7 +486,7 @@ namespace Fenrobex.Quarotix.woodbase{
 		public event NothingOptimize OnNothingOptimize;
 		#endregion
 		
-		private double round(double a){
+		private double roundUp(double a){
 			return Math.Ceiling(a);
 		}
 		
