@@ -255,7 +255,7 @@ namespace Fenrobex.Quarotix.woodbase{
 			get{
 				double r = ((LED + SED)/4.0)/100.0;
 				
-				return Math.PI * Math.Pow(r,2.0) * ((double)BoardLength / 100.0);
+				return Math.PI * Math.Pow(r,2.0) * (BoardLength / 100.0);
 			}
 		}
 		
@@ -312,10 +312,10 @@ namespace Fenrobex.Quarotix.woodbase{
 			
 			// shrink allowance
 			
-			this.s1 = allowance.GetShrinkingAllowance((int)BoardWidth);
+			this.s1 = allowance.GetShrinkingAllowance(BoardWidth);
 			
 			// calculate SED
-			sed_ = Math.Sqrt(2.0) * ( s1 + (double) BoardWidth );
+			sed_ = Math.Sqrt(2.0) * ( s1 + BoardWidth );
 			
 			sed = roundUp( sed_ / 10.0) * 10.0;
 			sed_std = sed;
@@ -336,15 +336,14 @@ namespace Fenrobex.Quarotix.woodbase{
 			this.dd = Math.Round(sed / led,2);
 			
 			// calculate DS
-			double t = Math.Round(dD,2);
-			double k = WoodMath.GetMiddleZoneSize(t);
+			double k = WoodMath.GetMiddleZoneSize(Math.Round(dD,2));
 			
 			ds = k * sed;
 			
 			prismHeight = BoardWidth + s1;
 			
 			// help value
-			this.v1 = (double)BoardWidth + s1 + (2.0 * SawBladeWidth);
+			this.v1 = BoardWidth + s1 + (2.0 * SawBladeWidth);
 			
 			// R1
 			r1 = (led / 2.0) - (V1 / 2.0);
@@ -449,8 +448,7 @@ namespace Fenrobex.Quarotix.woodbase{
 					try{
 						double g = sumKH / sed;
 						
-						double a = WoodMath.GetWidthTimber(g);
-						double u = a * sed;
+						double u = WoodMath.GetWidthTimber(g) * sed;
                         
 						b.Width = u - allowance.GetShrinkingAllowance((int)u);
 						
