@@ -35,7 +35,6 @@ namespace Fenrobex.Quarotix.woodbase
 				
 				while(thrdr.Read())
 				{
-					string tmp = thrdr["TH_THICKNESS"].ToString();
 					Widths wd = new Widths(Int32.Parse(thrdr["TH_WIDTH_FROM"].ToString()),
 						Int32.Parse(thrdr["TH_WIDTH_TO"].ToString()),
 						Int32.Parse(thrdr["TH_WIDTH_STEP"].ToString()),
