@@ -362,7 +362,7 @@ new double[,]{ {0, 0}, {0.7, 0.00}, {0.75, 0.00}, {0.8, 0.00}, {0.85, 0.00}, {0.
 		/// <returns> </returns>
 		private static double getTableValue( double x, double[,] tbl )
 		{
-			int size = (int)(tbl.Length / 2) - 1;
+			int size = (tbl.Length / 2) - 1;
 			for( int i = 0;i < size; i++ )
 			{
 				if( x >= tbl[i,0] && x <= tbl[i + 1,0] )
