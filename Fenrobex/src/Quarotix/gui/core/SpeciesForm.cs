@@ -108,7 +108,7 @@ namespace Fenrobex.Quarotix.gui.core
             this.addButton.Size = new System.Drawing.Size(56, 23);
             this.addButton.TabIndex = 2;
             this.toolTip1.SetToolTip(this.addButton, "Add new species");
-            this.addButton.Click += new System.EventHandler(this.button3_Click);
+            this.addButton.Click += new System.EventHandler(this.addButton_Click);
             // 
             // deleteButton
             // 
@@ -120,7 +120,7 @@ namespace Fenrobex.Quarotix.gui.core
             this.deleteButton.Size = new System.Drawing.Size(56, 23);
             this.deleteButton.TabIndex = 3;
             this.toolTip1.SetToolTip(this.deleteButton, "delete current species");
-            this.deleteButton.Click += new System.EventHandler(this.button4_Click);
+            this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
             // 
             // saveButton
             // 
@@ -132,7 +132,7 @@ namespace Fenrobex.Quarotix.gui.core
             this.saveButton.Size = new System.Drawing.Size(56, 23);
             this.saveButton.TabIndex = 4;
             this.toolTip1.SetToolTip(this.saveButton, "save changes");
-            this.saveButton.Click += new System.EventHandler(this.button2_Click);
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
             // errorProvider1
             // 
@@ -190,7 +190,7 @@ namespace Fenrobex.Quarotix.gui.core
 
 		}
 
-		private void button3_Click(object sender, System.EventArgs e){
+		private void addButton_Click(object sender, System.EventArgs e){
 			SpeciesDetailForm sdg= new SpeciesDetailForm();
 			sdg.SpeciesDS=this.speciesGrid1.SpeciesDS;
 			DialogResult dr = sdg.ShowDialog();
@@ -208,7 +208,7 @@ namespace Fenrobex.Quarotix.gui.core
 		}
 
 
-        private void button4_Click(object sender, System.EventArgs e) {
+        private void deleteButton_Click(object sender, System.EventArgs e) {
             ResourceString rs = new ResourceString();
             int curPos=this.speciesGrid1.CurrentRowIndex;
             string msg = string.Format(rs[100]+'\r'+rs[200],new object[]{});
@@ -225,7 +225,7 @@ namespace Fenrobex.Quarotix.gui.core
             this.speciesDetail1.sp_id.ReadOnly=true;
 		}
 
-        private void button2_Click(object sender, System.EventArgs e) {
+        private void saveButton_Click(object sender, System.EventArgs e) {
             if (!this.speciesGrid1.SpeciesDS.HasChanges()) return;
             try {
                 saveChanges();
