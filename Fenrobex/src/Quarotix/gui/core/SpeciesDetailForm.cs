@@ -129,14 +129,14 @@ namespace Fenrobex.Quarotix.gui.core
 
 		private void okButton_Click( object sender, System.EventArgs e )
 		{
-			ResourceString msg = new ResourceString();
+			ResourceString rs = new ResourceString();
 
 			// Validate inputs
 			string errorStr = speciesDetails.HasErrors();
 			if( errorStr != null )
 			{
 				// Inputs contain errors: Retry goes back to the fields, Cancel closes the dialog.
-				if( MessageBox.Show( errorStr, msg[1], MessageBoxButtons.RetryCancel, MessageBoxIcon.Error ) == DialogResult.Cancel )
+				if( MessageBox.Show( errorStr, rs[1], MessageBoxButtons.RetryCancel, MessageBoxIcon.Error ) == DialogResult.Cancel )
 				{
 					this.Close();
 					return;
@@ -149,8 +149,8 @@ namespace Fenrobex.Quarotix.gui.core
 			SPECIESDataSet.SPECIESRow species = SpeciesDS.SPECIES.FindBySP_ID( speciesDetails.sp_id.Text );
 			if( species != null )
 			{
-				string newMessage = string.Format( msg[103] , species.SP_ID, species.SP_NAME );
-				MessageBox.Show( newMessage, msg[1], MessageBoxButtons.OK, MessageBoxIcon.Error );
+				string newMessage = string.Format( rs[103] , species.SP_ID, species.SP_NAME );
+				MessageBox.Show( newMessage, rs[1], MessageBoxButtons.OK, MessageBoxIcon.Error );
 				speciesDetails.sp_id.Focus();
 				return;
 			}
