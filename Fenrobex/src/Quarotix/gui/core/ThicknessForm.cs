@@ -33,8 +33,8 @@ namespace Fenrobex.Quarotix.gui.core
 			if (SystemParams.DesignMode)
 				
 				return;
-			ResourceString local = new ResourceString();
-			Text = String.Format(local[610], NormID);
+			ResourceString rs = new ResourceString();
+			Text = String.Format(rs[610], NormID);
 
 			thicknessGrid1.LoadData(NormNumber);
 
@@ -218,18 +218,18 @@ namespace Fenrobex.Quarotix.gui.core
 
 		private void deleteButton_Click(object sender, System.EventArgs e)
 		{
-			ResourceString local = new ResourceString();
+			ResourceString rs = new ResourceString();
 
 			int oldPosition = thicknessGrid1.CurrentRowIndex;
 			
 			string message = 
 				String.Format(
-					local[100] + '\r' +
-					local[200]
+					rs[100] + '\r' +
+					rs[200]
 					);
 
 			DialogResult res = MessageBox.Show(message, 
-				local[2], 
+				rs[2], 
 				MessageBoxButtons.YesNoCancel, 
 				MessageBoxIcon.Question);
 
@@ -262,13 +262,13 @@ namespace Fenrobex.Quarotix.gui.core
 				e.Cancel = false;
 				return;
 			}
-			ResourceString local = new ResourceString();
+			ResourceString rs = new ResourceString();
 
 			e.Cancel = 
 				(MessageBox.Show(
-				 local[101] + '\r' +
-				 local[201],
-				 local[2], MessageBoxButtons.YesNoCancel) != DialogResult.Yes);
+				 rs[101] + '\r' +
+				 rs[201],
+				 rs[2], MessageBoxButtons.YesNoCancel) != DialogResult.Yes);
 		}
 
 		private void addButton_Click(object sender, System.EventArgs e)
