@@ -270,7 +270,7 @@ namespace Fenrobex.Quarotix.gui.core
 		void deleteButton_Click(object sender, EventArgs e)
 		{
 			ResourceString rs = new ResourceString();
-			int page = normativesGrid.CurrentRowIndex;
+			int rowIndex = normativesGrid.CurrentRowIndex;
 			
 			string message = String.Format(rs[100] + '\r' +
 			                              rs[200]
@@ -283,14 +283,14 @@ namespace Fenrobex.Quarotix.gui.core
 			if(res != DialogResult.Yes)
 				return;
 			
-			normativesGrid.DV.Delete(page);
+			normativesGrid.DV.Delete(rowIndex);
 			
 			saveChanges();
 			normativesGrid.LoadData();
 			
 			if(normativesGrid.DV.Count != 0 &&
-			   page != 0)
-				normativesGrid.MoveCursorTo(page - 1);
+			   rowIndex != 0)
+				normativesGrid.MoveCursorTo(rowIndex - 1);
 			normativesGrid.Focus();
 		}
 		
