@@ -42,45 +42,45 @@ namespace Fenrobex.Quarotix.gui.controls
 		{
 			Fenrobex.ZalraNex.Localization.ResourceString res = new Fenrobex.ZalraNex.Localization.ResourceString();
 			data.DataCore.QuarotixDBConnection.Open();
-			System.Data.Common.DbDataAdapter DBdataAdapter6 = data.DataCore.GetNormativesDataAdapter();
+			System.Data.Common.DbDataAdapter adapter = data.DataCore.GetNormativesDataAdapter();
 			this.NormativeDS = new data.NORMATIVESDataSet();
-			try { DBdataAdapter6.Fill(this.NormativeDS.NORMATIVES); }
+			try { adapter.Fill(this.NormativeDS.NORMATIVES); }
 			finally { data.DataCore.QuarotixDBConnection.Close(); }
 			// made before the styles change, which Mono's DataGrid reports as a data source change
 			this.DV = new System.Data.DataView(this.NormativeDS.NORMATIVES);
 			this.DV.Sort = "NORM_NUMBER";
 
-			controls.QuarotixDataGridTableStyle DataGridTableStyle6 = new controls.QuarotixDataGridTableStyle();
-			DataGridTableStyle6.MappingName = "NORMATIVES";
-			DataGridTableStyle6.PreferredColumnWidth = 70;
+			controls.QuarotixDataGridTableStyle tableStyle = new controls.QuarotixDataGridTableStyle();
+			tableStyle.MappingName = "NORMATIVES";
+			tableStyle.PreferredColumnWidth = 70;
 
-			DataGridFormattableTextBoxColumn DataGridTextBoxColumn34 = new DataGridFormattableTextBoxColumn(0);
-			DataGridTextBoxColumn34.MappingName = "NORM_NUMBER";
-			DataGridTextBoxColumn34.Width = 95;
-			DataGridTextBoxColumn34.HeaderText = res[708];
+			DataGridFormattableTextBoxColumn numberColumn = new DataGridFormattableTextBoxColumn(0);
+			numberColumn.MappingName = "NORM_NUMBER";
+			numberColumn.Width = 95;
+			numberColumn.HeaderText = res[708];
 
-			DataGridFormattableTextBoxColumn DataGridTextBoxColumn35 = new DataGridFormattableTextBoxColumn(1);
-			DataGridTextBoxColumn35.MappingName = "NORM_DESC";
-			DataGridTextBoxColumn35.Width = 150;
-			DataGridTextBoxColumn35.HeaderText = res[709];
+			DataGridFormattableTextBoxColumn descColumn = new DataGridFormattableTextBoxColumn(1);
+			descColumn.MappingName = "NORM_DESC";
+			descColumn.Width = 150;
+			descColumn.HeaderText = res[709];
 
-			DataGridTextBoxColumn DataGridTextBoxColumn36 = new DataGridTextBoxColumn();
-			DataGridTextBoxColumn36.MappingName = "NORM_TIMBER_FROM";
-			DataGridTextBoxColumn36.Width = 70;
-			DataGridTextBoxColumn36.HeaderText = res[721];
+			DataGridTextBoxColumn timberFromColumn = new DataGridTextBoxColumn();
+			timberFromColumn.MappingName = "NORM_TIMBER_FROM";
+			timberFromColumn.Width = 70;
+			timberFromColumn.HeaderText = res[721];
 
-			DataGridTextBoxColumn DataGridTextBoxColumn37 = new DataGridTextBoxColumn();
-			DataGridTextBoxColumn37.MappingName = "NORM_TIMBER_ROUND";
-			DataGridTextBoxColumn37.Width = 70;
-			DataGridTextBoxColumn37.HeaderText = res[722];
+			DataGridTextBoxColumn timberRoundColumn = new DataGridTextBoxColumn();
+			timberRoundColumn.MappingName = "NORM_TIMBER_ROUND";
+			timberRoundColumn.Width = 70;
+			timberRoundColumn.HeaderText = res[722];
 
-			DataGridTableStyle6.GridColumnStyles.Add(DataGridTextBoxColumn34);
-			DataGridTableStyle6.GridColumnStyles.Add(DataGridTextBoxColumn35);
-			DataGridTableStyle6.GridColumnStyles.Add(DataGridTextBoxColumn36);
-			DataGridTableStyle6.GridColumnStyles.Add(DataGridTextBoxColumn37);
+			tableStyle.GridColumnStyles.Add(numberColumn);
+			tableStyle.GridColumnStyles.Add(descColumn);
+			tableStyle.GridColumnStyles.Add(timberFromColumn);
+			tableStyle.GridColumnStyles.Add(timberRoundColumn);
 
 			this.TableStyles.Clear();
-			this.TableStyles.Add(DataGridTableStyle6);
+			this.TableStyles.Add(tableStyle);
 
 			this.SetDataBinding(this.DV, "");
 			this.ReadOnly = true;
