@@ -17,7 +17,7 @@ namespace Fenrobex.Quarotix.gui.controls
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-		private StringCollection width = null;
+		private StringCollection thicknesses = null;
 		private NormativeWidth nWidth = null;
 		private string normative = null;
 
@@ -33,7 +33,7 @@ namespace Fenrobex.Quarotix.gui.controls
 
 		public void FilterItems(int maxThickness)
 		{
-			if(width == null)
+			if(thicknesses == null)
 			{
 				return;
 			}
@@ -42,11 +42,11 @@ namespace Fenrobex.Quarotix.gui.controls
 
 			string selectedItem = this.Text;
 			Items.Clear();
-			decimal z;
-			foreach (string s in width)
+			decimal thickness;
+			foreach (string s in thicknesses)
 			{
-				z = decimal.Parse(s);
-				if (maxThickness == 0 || (z <= (decimal)maxThickness))
+				thickness = decimal.Parse(s);
+				if (maxThickness == 0 || (thickness <= (decimal)maxThickness))
 				{
 					Items.Add(s);
 				}
@@ -101,19 +101,19 @@ namespace Fenrobex.Quarotix.gui.controls
                 sqlAdapter.Fill(ds.THICKNESS);
 
                 DataCore.QuarotixDBConnection.Close();
-                if (width != null)
+                if (thicknesses != null)
                 {
-                    width.Clear();
+                    thicknesses.Clear();
                 }
                 else
                 {
-                    width = new StringCollection();
+                    thicknesses = new StringCollection();
                 }
 
                 foreach (THICKNESSDataSet.THICKNESSRow r in ds.THICKNESS)
                 {
                     Items.Add(r.TH_THICKNESS.ToString());
-                    width.Add(r.TH_THICKNESS.ToString());
+                    thicknesses.Add(r.TH_THICKNESS.ToString());
                 }
 
                 #region default selection
