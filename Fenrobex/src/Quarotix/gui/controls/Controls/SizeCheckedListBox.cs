@@ -10,7 +10,7 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
         private System.ComponentModel.Container components = null;
         public NORMATIVESDataSet DS;        
         public StringDictionary ToExport;
-        StringDictionary specID;
+        StringDictionary normNumbers;
 
         /// <summary>
         /// Конструктор класса.
@@ -44,7 +44,7 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
             this.DS = new NORMATIVESDataSet();
             
             this.ToExport = new StringDictionary();
-            this.specID = new StringDictionary();
+            this.normNumbers = new StringDictionary();
 
             DataCore.QuarotixDBConnection.Open();
 
@@ -59,7 +59,7 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
                 foreach (NORMATIVESDataSet.NORMATIVESRow row in DS.NORMATIVES) {
                     int r = this.Items.Add(new System.Web.UI.WebControls.ListItem(row.NORM_NUMBER
                         + " " + row.NORM_DESC), true);
-                    this.specID[r.ToString()] = row.NORM_NUMBER;
+                    this.normNumbers[r.ToString()] = row.NORM_NUMBER;
                     this.ToExport[row.NORM_NUMBER] = "yes";
                 }
             }catch(Exception e){
@@ -69,7 +69,7 @@ namespace Fenrobex.Quarotix.gui.controls.Controls
             }
         }
         private void sizeItemCheck(object sender, ItemCheckEventArgs e) {
-            this.ToExport[this.specID[e.Index.ToString()]] = (e.NewValue == CheckState.Checked) ? "yes" : "no";
+            this.ToExport[this.normNumbers[e.Index.ToString()]] = (e.NewValue == CheckState.Checked) ? "yes" : "no";
         }
     }
 }
