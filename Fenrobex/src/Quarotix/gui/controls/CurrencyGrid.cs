@@ -96,7 +96,7 @@ namespace Fenrobex.Quarotix.gui.controls
 			DV = new DataView(CurrencyDS.CURRENCY);
 			DV.Sort = "CURR_CURRENCYID";
 
-			SetDataBinding((object)DV, ""); 
+			SetDataBinding(DV, ""); 
 			this.ReadOnly = true;
 		}
 		#endregion
