@@ -18,10 +18,10 @@ namespace Fenrobex.Quarotix.gui.controls
 		/// <summary>
 		/// List of species ID's
 		/// </summary>
-		private StringCollection sc;
-		private StringDictionary sd;
+		private StringCollection speciesIDs;
+		private StringDictionary speciesNames;
 		private ToolTip toolTip1;
-		private StringDictionary ln;
+		private StringDictionary latinNames;
 		
 		private bool toolTips = false;
 		
@@ -41,9 +41,9 @@ namespace Fenrobex.Quarotix.gui.controls
 			try
 			{
 				ds = new SPECIESDataSet();
-				sc = new StringCollection();
-				sd = new StringDictionary();
-			    ln = new StringDictionary();
+				speciesIDs = new StringCollection();
+				speciesNames = new StringDictionary();
+			    latinNames = new StringDictionary();
 				
 				// Load species
 				DataCore.QuarotixDBConnection.Open();
@@ -58,9 +58,9 @@ namespace Fenrobex.Quarotix.gui.controls
 				foreach (SPECIESDataSet.SPECIESRow row in ds.SPECIES)
 				{
 					string s = row.SP_ID + " - " + row.SP_NAME;
-					sc.Add(row.SP_ID);
-					sd.Add(row.SP_ID, row.SP_NAME);
-					ln.Add(row.SP_ID, row.SP_LATINNAME);
+					speciesIDs.Add(row.SP_ID);
+					speciesNames.Add(row.SP_ID, row.SP_NAME);
+					latinNames.Add(row.SP_ID, row.SP_LATINNAME);
 					Items.Add(s);
 				}
 				if (Items.Count > 0) this.SelectedIndex = 0;	
@@ -112,7 +112,7 @@ namespace Fenrobex.Quarotix.gui.controls
 		{
 			get
 			{
-				return sc[this.SelectedIndex];
+				return speciesIDs[this.SelectedIndex];
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace Fenrobex.Quarotix.gui.controls
 		{
 			get
 			{ 
-				return sd[sc[this.SelectedIndex]];
+				return speciesNames[speciesIDs[this.SelectedIndex]];
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace Fenrobex.Quarotix.gui.controls
 		{
 			get
 			{
-				return ln[sc[this.SelectedIndex]];
+				return latinNames[speciesIDs[this.SelectedIndex]];
 			}
 		}
 
