@@ -23,7 +23,7 @@ namespace Fenrobex.Quarotix.gui.controls
     /// <summary>
     /// Descriptions are kept in the same order as Items, so index i in both refers to the same row.
     /// </summary>
-    private StringCollection sc;
+    private StringCollection descriptions;
     /// <summary>
     /// Maps NORM_NUMBER to its NormativeLength. Hashtable.Add throws on a repeated key, so norm
     /// numbers must be unique among the loaded rows.
@@ -44,7 +44,7 @@ namespace Fenrobex.Quarotix.gui.controls
       try
       {
         this.ds = new Fenrobex.Quarotix.data.NORMATIVESDataSet();
-        this.sc = new StringCollection();
+        this.descriptions = new StringCollection();
 
         data.DataCore.QuarotixDBConnection.Open();
         DbDataAdapter myDataAdapter = data.DataCore.GetNormativesDataAdapter();
@@ -57,15 +57,15 @@ namespace Fenrobex.Quarotix.gui.controls
         else
           this.lengths = new System.Collections.Hashtable();
           
-        string s;
-        woodbase.NormativeLength l;
+        string normNumber;
+        woodbase.NormativeLength normLength;
         foreach (Fenrobex.Quarotix.data.NORMATIVESDataSet.NORMATIVESRow r in ds.NORMATIVES)
         {
-          this.sc.Add(r.NORM_DESC);                    
-          s = r.NORM_NUMBER;
-          this.Items.Add(s);
-          l = new Fenrobex.Quarotix.woodbase.NormativeLength(r.NORM_TIMBER_FROM, r.NORM_TIMBER_TO, r.NORM_TIMBER_ROUND, r.NORM_LENGTH_TOLERANCE_PLUS, r.NORM_LENGTH_TOLERANCE_MINUS);
-          lengths.Add(s, l);
+          this.descriptions.Add(r.NORM_DESC);                    
+          normNumber = r.NORM_NUMBER;
+          this.Items.Add(normNumber);
+          normLength = new Fenrobex.Quarotix.woodbase.NormativeLength(r.NORM_TIMBER_FROM, r.NORM_TIMBER_TO, r.NORM_TIMBER_ROUND, r.NORM_LENGTH_TOLERANCE_PLUS, r.NORM_LENGTH_TOLERANCE_MINUS);
+          lengths.Add(normNumber, normLength);
         }
 
         // Index 0 is selected when a row was loaded, which raises SelectedIndexChanged.
@@ -102,7 +102,7 @@ namespace Fenrobex.Quarotix.gui.controls
     [DesignOnly(false)] public string Norm_Desc
     {
       // Relies on SelectedIndex; with no selection, index -1 is out of range for the collection.
-      get {return this.sc[this.SelectedIndex];}
+      get {return this.descriptions[this.SelectedIndex];}
     }
     #endregion
 
