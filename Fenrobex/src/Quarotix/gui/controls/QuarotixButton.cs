@@ -66,7 +66,7 @@ namespace Fenrobex.Quarotix.gui.controls
 				}
 				ResourceString rs = new ResourceString();
 				labelID = value;
-				int resourceID = (int)Enum.Parse(typeof(QuarotixButtonLabels), value.ToString());
+				int resourceID = (int)value;
 				base.Text = rs[resourceID];
 			}
 		}
