@@ -122,8 +122,7 @@ namespace Fenrobex.Quarotix.gui.controls
 				{
 					CurrencyManager cm = (CurrencyManager)this.BindingContext[DataSource];
 					int rowCount = 0;
-					Type dataSourceType = DataSource.GetType();
-					if(dataSourceType == typeof(DataView))
+					if(DataSource.GetType() == typeof(DataView))
 					{
 						DataView dv = (DataView)DataSource;
 						if(dv.Table.Rows.Count != 0)
