@@ -219,14 +219,14 @@ namespace Fenrobex.Quarotix.gui.controls
 			ResourceString rString = new ResourceString(); 
 			// The index is captured before deletion so the cursor can return near it after reload;
 			// only Yes proceeds, No and Cancel both abort.
-			int rowB = ExchangeGrid.CurrentRowIndex;
+			int deletedRow = ExchangeGrid.CurrentRowIndex;
 			string message = string.Format(rString[100] + '\r' + rString[200],new object[] {});
 			DialogResult result = MessageBox.Show(message,rString[2],
 				MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);	
 			
 			if (result != DialogResult.Yes) return;
 
-			ExchangeGrid.DV.Delete(rowB);
+			ExchangeGrid.DV.Delete(deletedRow);
 
 			try
 			{
@@ -240,8 +240,8 @@ namespace Fenrobex.Quarotix.gui.controls
 
 			// Deleting row 3 of 5 leaves the cursor on row 2; deleting row 0 leaves it wherever
 			// LoadData puts it.
-			if( ExchangeGrid.DV.Count != 0 && rowB != 0 )
-				ExchangeGrid.MoveCursorTo(rowB - 1);
+			if( ExchangeGrid.DV.Count != 0 && deletedRow != 0 )
+				ExchangeGrid.MoveCursorTo(deletedRow - 1);
 		}
 
 		private void saveChanges() 
