@@ -5,16 +5,16 @@ namespace Fenrobex.ZalraNex.Report
 {
     public sealed class FenrobexReportReplacer
     {
-        private Hashtable myStr;
+        private Hashtable replacements;
 
         public FenrobexReportReplacer()
         {
-            myStr = new Hashtable();
+            replacements = new Hashtable();
         }
 
         public string DoReplace(string sourceString)
         {
-            foreach (DictionaryEntry d in myStr)
+            foreach (DictionaryEntry d in replacements)
             {
                 sourceString = sourceString.Replace((string)d.Key, (string)d.Value);
             }
@@ -23,17 +23,17 @@ namespace Fenrobex.ZalraNex.Report
 
         public void AddStringToReplace(string fromStr, string toStr)
         {
-            myStr.Add(fromStr, toStr);
+            replacements.Add(fromStr, toStr);
         }
 
         public void AddStringToReplace(string fromStr, int toInt)
         {
-            myStr.Add(fromStr, toInt.ToString());
+            replacements.Add(fromStr, toInt.ToString());
         }
 
         public void AddStringToReplace(string fromStr, double toDouble)
         {
-            myStr.Add(fromStr, toDouble.ToString());
+            replacements.Add(fromStr, toDouble.ToString());
         }
     }
 }
