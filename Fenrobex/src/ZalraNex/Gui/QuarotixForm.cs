@@ -75,9 +75,9 @@ namespace Fenrobex.ZalraNex.Gui
 
                 // Assembly.ToString gives the full name with comma-separated parts, so element 0
                 // is the simple name before the first comma.
-                string[] driver = (String[])((string.Join("/t", this.GetType().Assembly.ToString())).Split(','));
+                string[] nameParts = (string.Join("/t", this.GetType().Assembly.ToString())).Split(',');
                 
-                df.declaredIn.Text = driver[0];
+                df.declaredIn.Text = nameParts[0];
 
                 
 
