@@ -112,8 +112,7 @@ namespace Fenrobex.ZalraNex.Localization
 				LoadStrings();
 			}
 
-			string retMessage = rm.GetString( id, Thread.CurrentThread.CurrentUICulture );
-			return retMessage;
+			return rm.GetString( id, Thread.CurrentThread.CurrentUICulture );
 
 		}	// End of GetString()
 
