@@ -25,11 +25,11 @@ namespace Fenrobex.Quarotix.data
 
         protected UMDataSet(SerializationInfo info, StreamingContext context)
         {
-            string s = (string) info.GetValue("XmlSchema", typeof(string));
-            if (s != null)
+            string strSchema = (string) info.GetValue("XmlSchema", typeof(string));
+            if (strSchema != null)
             {
                 DataSet dataSet = new DataSet();
-                dataSet.ReadXmlSchema(new XmlTextReader(new System.IO.StringReader(s)));
+                dataSet.ReadXmlSchema(new XmlTextReader(new System.IO.StringReader(strSchema)));
                 if (dataSet.Tables["UM"] != null)
                 {
                     base.Tables.Add(new UMDataTable(dataSet.Tables["UM"]));
@@ -62,10 +62,10 @@ namespace Fenrobex.Quarotix.data
 
         protected override System.Xml.Schema.XmlSchema GetSchemaSerializable()
         {
-            System.IO.MemoryStream w = new System.IO.MemoryStream();
-            base.WriteXmlSchema(new XmlTextWriter(w, null));
-            w.Position = 0;
-            return System.Xml.Schema.XmlSchema.Read(new XmlTextReader(w), null);
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            base.WriteXmlSchema(new XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return System.Xml.Schema.XmlSchema.Read(new XmlTextReader(stream), null);
         }
 
         internal void InitVars()
