@@ -73,7 +73,7 @@ namespace Fenrobex.Quarotix.data
 
 			QuarotixFBConnection = new FbConnection(cs.ConnectionString);
 
-			QuarotixDBConnection = (IDbConnection)QuarotixFBConnection;
+			QuarotixDBConnection = QuarotixFBConnection;
         }
 
 		public static IDbCommand GetDataCommand()
@@ -81,13 +81,13 @@ namespace Fenrobex.Quarotix.data
 			FbCommand command = new FbCommand();
 			command.Connection = QuarotixFBConnection;
 			command.CommandType = CommandType.Text;
-			return (IDbCommand)command;		
+			return command;		
 		}
 
 		public static System.Data.Common.DbDataAdapter GetDataAdapter(string selectCommand)
 		{
 			FbDataAdapter da = new FbDataAdapter(selectCommand, (FbConnection)QuarotixDBConnection);
-			return (System.Data.Common.DbDataAdapter)da;
+			return da;
 		}
 
 		private static System.Data.Common.DbDataAdapter GetSpeciesDataAdapter(FbTransaction tr)
@@ -99,7 +99,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;		
+			return da;		
 		}
 
 		private static System.Data.Common.DbDataAdapter GetExchangeRatesDataAdapter(FbTransaction tr)
@@ -111,7 +111,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;		
+			return da;		
 		}
 
 		private static System.Data.Common.DbDataAdapter GetCurrencyDataAdapter(FbTransaction tr)
@@ -123,7 +123,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;		
+			return da;		
 		}
 
 		private static System.Data.Common.DbDataAdapter GetSysParmDataAdapter(FbTransaction tr)
@@ -135,7 +135,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;		
+			return da;		
 		}
 
 		private static System.Data.Common.DbDataAdapter GetNormativesDataAdapter(FbTransaction tr)
@@ -147,7 +147,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;		
+			return da;		
 		}
 
 		private static System.Data.Common.DbDataAdapter GetAdditionsDataAdapter(FbTransaction tr)
@@ -159,7 +159,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;
+			return da;
 		}
 
 		private static System.Data.Common.DbDataAdapter GetThicknessDataAdapter(FbTransaction tr, string NormId)
@@ -181,7 +181,7 @@ namespace Fenrobex.Quarotix.data
 			// defining Insert, Update, Delete commands			
 			new FbCommandBuilder(da);
 			// return data adapter
-			return (System.Data.Common.DbDataAdapter)da;
+			return da;
 		}
 		
 
