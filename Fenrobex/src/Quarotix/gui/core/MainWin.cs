@@ -927,24 +927,24 @@ namespace Fenrobex.Quarotix.gui.core
         {
             ResourceString res = new ResourceString();
             
-            string strCurrentVersion;
+            string latestVersion;
             string currentVersion = PrgInfo.Version + "." + new BuildInfo().BuildNumber.ToString();
 
             WebClient wClient = new WebClient();
 
             
-            Stream imgStr;
-            StreamReader imgStrRdr;
+            Stream versionStream;
+            StreamReader versionReader;
 
             try
             {
-                imgStr = wClient.OpenRead(Fenrobex.CutLog.Properties.Resources.URLCurrentVersion);
-                using (imgStrRdr = new StreamReader(imgStr))
+                versionStream = wClient.OpenRead(Fenrobex.CutLog.Properties.Resources.URLCurrentVersion);
+                using (versionReader = new StreamReader(versionStream))
                 {
-                    strCurrentVersion = imgStrRdr.ReadLine();
+                    latestVersion = versionReader.ReadLine();
                 }
 
-                if (currentVersion == strCurrentVersion)
+                if (currentVersion == latestVersion)
                 {
                     if (showStatus)
                     {
@@ -953,7 +953,7 @@ namespace Fenrobex.Quarotix.gui.core
                 }
                 else
                 {
-                    if (MessageBox.Show(string.Format(res[114], strCurrentVersion.ToString()), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageBox.Show(string.Format(res[114], latestVersion.ToString()), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         orderUrl = Fenrobex.CutLog.Properties.Resources.URLDownload;
                         System.Diagnostics.Process.Start(orderUrl);
@@ -1007,9 +1007,7 @@ namespace Fenrobex.Quarotix.gui.core
         private void initParameter(string par, string def)
         {
             SystemParameters sp = new SystemParameters();
-            string parVal = sp[par];
-
-            if (parVal == null)
+            if (sp[par] == null)
             {
                 sp[par] = def;
             }
