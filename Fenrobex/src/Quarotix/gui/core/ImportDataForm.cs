@@ -395,7 +395,7 @@ using Fenrobex.Quarotix.gui.controls;
 				doc=new System.Xml.XPath.XPathDocument(reader);
 			}
 			System.Xml.XPath.XPathNavigator nav=doc.CreateNavigator();
-			System.Xml.XPath.XPathNodeIterator ni=(System.Xml.XPath.XPathNodeIterator)nav.Select("/CutLog/specieslist/species");
+			System.Xml.XPath.XPathNodeIterator ni=nav.Select("/CutLog/specieslist/species");
 			while(ni.MoveNext())
 			{
 				string id=ni.Current.GetAttribute("id","");
@@ -409,8 +409,8 @@ using Fenrobex.Quarotix.gui.controls;
 						specListBox.Items.Add(li,CheckState.Unchecked);
 						
 						specDS.SPECIES.AddSPECIESRow(id,name,lname,0.0);
-					System.Xml.XPath.XPathNodeIterator it=(System.Xml.XPath.XPathNodeIterator)ni.Current.SelectDescendants("allowances","",false);
-					it=(System.Xml.XPath.XPathNodeIterator)it.Current.SelectDescendants("allowance","",false);
+					System.Xml.XPath.XPathNodeIterator it=ni.Current.SelectDescendants("allowances","",false);
+					it=it.Current.SelectDescendants("allowance","",false);
 					while(it.MoveNext())
 					{
 						int size=str2int(it.Current.GetAttribute("size",""));
@@ -422,7 +422,7 @@ using Fenrobex.Quarotix.gui.controls;
 				}
 
 			}
-			ni=(System.Xml.XPath.XPathNodeIterator)nav.Select("/CutLog/prodsize/sizeGroup");
+			ni=nav.Select("/CutLog/prodsize/sizeGroup");
 			while(ni.MoveNext())
 			{
 				string number=ni.Current.GetAttribute("number","");
@@ -437,7 +437,7 @@ using Fenrobex.Quarotix.gui.controls;
 				li.Value=number;
 				normListBox.Items.Add(li,CheckState.Unchecked);
 				normDS.NORMATIVES.AddNORMATIVESRow(number,desc,tfrom,tto,tround,tplus,tminus);
-				System.Xml.XPath.XPathNodeIterator it=(System.Xml.XPath.XPathNodeIterator)ni.Current.SelectDescendants("thickness","",false);
+				System.Xml.XPath.XPathNodeIterator it=ni.Current.SelectDescendants("thickness","",false);
 				while(it.MoveNext())
 				{
 					int size=str2int(it.Current.GetAttribute("size",""));
