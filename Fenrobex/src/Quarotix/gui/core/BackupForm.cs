@@ -255,7 +255,7 @@ namespace Fenrobex.Quarotix.gui.core
 				root.AppendChild(topProdSizeElement);
 				XmlElement sizeElement;
 				XmlElement thicknessElement;
-				THICKNESSDataSet touter = new THICKNESSDataSet();
+				THICKNESSDataSet thicknessDS = new THICKNESSDataSet();
 				foreach (NORMATIVESDataSet.NORMATIVESRow normRow in sizeCheckedListBox1.DS.NORMATIVES)
 				{
 					if (sizeCheckedListBox1.ToExport[normRow.NORM_NUMBER] == "yes")
@@ -272,10 +272,10 @@ namespace Fenrobex.Quarotix.gui.core
 						// THICKNESS
 						DataCore.QuarotixDBConnection.Open();
 						System.Data.Common.DbDataAdapter THda = DataCore.GetThicknessDataAdapter(normRow.NORM_NUMBER);
-						THda.Fill(touter.THICKNESS);
+						THda.Fill(thicknessDS.THICKNESS);
 						DataCore.QuarotixDBConnection.Close();
 						
-						foreach (THICKNESSDataSet.THICKNESSRow thRow in touter.THICKNESS)
+						foreach (THICKNESSDataSet.THICKNESSRow thRow in thicknessDS.THICKNESS)
 						{
 							thicknessElement = xd.CreateElement("thickness", "");
 							thicknessElement.SetAttribute("size", thRow.TH_THICKNESS.ToString());
@@ -292,7 +292,7 @@ namespace Fenrobex.Quarotix.gui.core
 							thicknessElement.SetAttribute("wt2m", thRow.TH_WIDTH_TOLERANCE2_MINUS.ToString());
 							sizeElement.AppendChild(thicknessElement);
 						}
-						touter.THICKNESS.Clear();
+						thicknessDS.THICKNESS.Clear();
 					}
 				}
 			}
